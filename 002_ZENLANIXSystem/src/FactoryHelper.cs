@@ -1,0 +1,57 @@
+using System.Collections;
+using Castle.Windsor;
+using Castle.Windsor.Configuration.Interpreters;
+using ZENLANIX.System.Caching;
+using ZENLANIX.System.Logging;
+
+namespace ZENLANIX.System
+{
+    public static class FactoryHelper
+    {
+        private static IWindsorContainer container;
+
+        private static IWindsorContainer GetWindsorContainer
+        {
+            // Built on first use from the Windsor configuration in the application's config file,
+            // then kept for the life of the process.
+            get { return container ?? (container = new WindsorContainer(new XmlInterpreter())); }
+        }
+
+        public static T Resolve<T>() where T : class
+        {
+            return GetWindsorContainer.Resolve<T>();
+        }
+        public static T Resolve<T>(string key) where T : class
+        {
+            // key selects a named component when several implement T.
+            return GetWindsorContainer.Resolve<T>(key);
+        }
+
+        public static T Resolve<T>(IDictionary arguments)
+        {
+            // arguments supply constructor values the container cannot resolve itself.
+            return GetWindsorContainer.Resolve<T>(arguments);
+        }
+        public static T Resolve<T>(string key, IDictionary arguments)
+        {
+            return GetWindsorContainer.Resolve<T>(key, arguments);
+        }
+
+        public static void Release<T>(T instance)
+        {
+            // Instances from Resolve should be handed back here so the container can dispose the
+            // ones it tracks.
+            GetWindsorContainer.Release(instance);
+        }
+
+        public static ILogProvider GetLogProvider()
+        {
+            return Resolve<ILogProvider>();
+        }
+
+        public static ICacheProvider GetCacheProvider()
+        {
+            return Resolve<ICacheProvider>();
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace ZENLANIX.System.IO
+{
+    public class FileHelper
+    {
+        
+    }
+}
