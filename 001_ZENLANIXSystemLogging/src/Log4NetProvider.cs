@@ -26,7 +26,7 @@ namespace ZENLANIX.System.Logging
             categoryMapper = new Dictionary<LoggingCategory, string>
                 {
                     {LoggingCategory.System, LOGGER_NAME_SYSTEM},
-                    {LoggingCategory.App, LOGGER_NAME_APPLICATION},
+                    {LoggingCategory.Application, LOGGER_NAME_APPLICATION},
                     {LoggingCategory.Exception, LOGGER_NAME_EXCEPTION},
                     {LoggingCategory.Trace, LOGGER_NAME_TRACE}
                 };
@@ -34,7 +34,7 @@ namespace ZENLANIX.System.Logging
                 {
                     {LoggingLevel.Critical, Level.Critical},
                     {LoggingLevel.Error, Level.Error},
-                    {LoggingLevel.Warn, Level.Warn},
+                    {LoggingLevel.Warning, Level.Warn},
                     {LoggingLevel.Info, Level.Info},
                     {LoggingLevel.Debug, Level.Debug}
                 };
@@ -152,7 +152,7 @@ namespace ZENLANIX.System.Logging
 
         public void WriteApplicationLog(string message, LoggingLevel level)
         {
-            Log(message, level, LoggingCategory.App);
+            Log(message, level, LoggingCategory.Application);
         }
 
         public void WriteExceptionLog(string message, Exception exception, LoggingLevel level)

@@ -1,4 +1,5 @@
 using System.Collections;
+using Castle.MicroKernel;
 using Castle.Windsor;
 using Castle.Windsor.Configuration.Interpreters;
 using ZENLANIX.System.Caching;
@@ -30,11 +31,20 @@ namespace ZENLANIX.System
         public static T Resolve<T>(IDictionary arguments)
         {
             // arguments supply constructor values the container cannot resolve itself.
-            return GetWindsorContainer.Resolve<T>(arguments);
+            return GetWindsorContainer.Resolve<T>(ToArguments(arguments));
         }
         public static T Resolve<T>(string key, IDictionary arguments)
         {
-            return GetWindsorContainer.Resolve<T>(key, arguments);
+            return GetWindsorContainer.Resolve<T>(key, ToArguments(arguments));
+        }
+
+        private static Arguments ToArguments(IDictionary arguments)
+        {
+            // Windsor takes constructor values as named Arguments.
+            var result = new Arguments();
+            foreach (DictionaryEntry entry in arguments)
+                result.AddNamed((string)entry.Key, entry.Value);
+            return result;
         }
 
         public static void Release<T>(T instance)

@@ -1,0 +1,41 @@
+using System.Linq;
+using log4net.Appender;
+using log4net.Repository.Hierarchy;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace IPerVoice.Tests
+{
+    /// <summary>
+    /// Configures log4net from the App.config once, before any provider caches its loggers.
+    /// </summary>
+    internal static class TestSetup
+    {
+        static TestSetup()
+        {
+            log4net.Config.XmlConfigurator.Configure();
+        }
+
+        public static void EnsureConfigured()
+        {
+        }
+
+        /// <summary>
+        /// Adds a memory appender to the named log4net logger, so a test can read what reached it.
+        /// </summary>
+        public static MemoryAppender Capture(string loggerName)
+        {
+            EnsureConfigured();
+            var logger = (Logger)log4net.LogManager.GetLogger(loggerName).Logger;
+            var appender = logger.Appenders.OfType<MemoryAppender>().FirstOrDefault();
+            if (appender == null)
+            {
+                appender = new MemoryAppender();
+                logger.AddAppender(appender);
+            }
+            appender.Clear();
+            return appender;
+        }
+    }
+}
