@@ -22,6 +22,20 @@ namespace IPerVoice.Tests
         }
 
         /// <summary>
+        /// Full path of a file of the repository, found from the test's output folder upwards.
+        /// </summary>
+        public static string RepoFile(string relativePath)
+        {
+            for (var dir = new System.IO.DirectoryInfo(System.AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
+            {
+                var path = System.IO.Path.Combine(dir.FullName, relativePath);
+                if (System.IO.File.Exists(path))
+                    return path;
+            }
+            throw new System.IO.FileNotFoundException(relativePath);
+        }
+
+        /// <summary>
         /// Adds a memory appender to the named log4net logger, so a test can read what reached it.
         /// </summary>
         public static MemoryAppender Capture(string loggerName)

@@ -5,7 +5,7 @@ namespace Belbedex.IperVoice.Domain
     using System.Collections.Generic;
     using System.IO;
     using ZENLANIX.System.Exceptions;
-    using ZENLANIX.System.Logging.Logger;
+    using static ZENLANIX.System.Logging.Logger;
     using Dal;
 
     /// <summary>

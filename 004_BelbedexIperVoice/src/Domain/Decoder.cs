@@ -2,7 +2,7 @@ namespace Belbedex.IperVoice.Domain
 {
     using System;
     using ZENLANIX.System.Exceptions;
-    using ZENLANIX.System.Logging.Logger;
+    using static ZENLANIX.System.Logging.Logger;
     using Dal;
 
     /// <summary>

@@ -4,7 +4,7 @@ namespace Belbedex.IperVoice.Domain
     using System.Collections;
     using System.Collections.Generic;
     using System.IO;
-    using ZENLANIX.System.Logging.Logger;
+    using static ZENLANIX.System.Logging.Logger;
     using Dal;
 
     [CLSCompliant(false)]

@@ -3,7 +3,7 @@ namespace Belbedex.IperVoice.Domain
     using System;
     using System.IO;
     using ZENLANIX.System.Exceptions;
-    using ZENLANIX.System.Logging.Logger;
+    using static ZENLANIX.System.Logging.Logger;
     using Dal;
 
     /// <summary>
