@@ -14,9 +14,9 @@ namespace ZENLANIX.System.Logging
         void WriteLog(string message, LoggingLevel level, LoggingCategory category);
         void WriteLog(string message, LoggingLevel level, LoggingCategory category, Dictionary<string, object> paramValues);
 
-        void WriteApplicationLog(string message, LoggingLevel level);
+        void WriteApplicationLog(string message, LoggingLevel level = LoggingLevel.Info);
         void WriteExceptionLog(string message, Exception exception, LoggingLevel level);
-        void WriteExceptionLog(Exception exception, LoggingLevel level);
+        void WriteExceptionLog(Exception exception, LoggingLevel level = LoggingLevel.Error);
         void WriteExceptionLogWithParams(Exception exception, LoggingLevel level, Dictionary<string, object> paramValues);
         void WriteExceptionLogWithParams(string message, Exception exception, LoggingLevel level, Dictionary<string, object> paramValues);
 

@@ -190,5 +190,77 @@ namespace Belbedex.IperVoice.Properties {
                 return ResourceManager.GetString("Villa_Invalid_VillaData", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Cerca una stringa localizzata simile a Bluetooth radio stack: {0}.
+        /// </summary>
+        internal static string BluetoothProvider_Bluetooth_Radio_Stack {
+            get {
+                return ResourceManager.GetString("BluetoothProvider_Bluetooth_Radio_Stack", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Cerca una stringa localizzata simile a Invalid number of records: {0} expected, {1} received.
+        /// </summary>
+        internal static string BluetoothProvider_parseDecoderDataPackets_InvalidNumberOfRecords {
+            get {
+                return ResourceManager.GetString("BluetoothProvider_parseDecoderDataPackets_InvalidNumberOfRecords", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Cerca una stringa localizzata simile a The hardware device info is not a Bluetooth device.
+        /// </summary>
+        internal static string ProviderHardwareInfo_hardwareDeviceInfo_NotValid {
+            get {
+                return ResourceManager.GetString("ProviderHardwareInfo_hardwareDeviceInfo_NotValid", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Cerca una stringa localizzata simile a Begin.
+        /// </summary>
+        internal static string Tracing_Method_Begin {
+            get {
+                return ResourceManager.GetString("Tracing_Method_Begin", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Cerca una stringa localizzata simile a End.
+        /// </summary>
+        internal static string Tracing_Method_End {
+            get {
+                return ResourceManager.GetString("Tracing_Method_End", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Cerca una stringa localizzata simile a {0}.{1}: {2}.
+        /// </summary>
+        internal static string Tracing_MethodTrace_Format {
+            get {
+                return ResourceManager.GetString("Tracing_MethodTrace_Format", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Cerca una stringa localizzata simile a Expected opcode {0}, received opcode {1}.
+        /// </summary>
+        internal static string Tracing_ProtocolOpCode_Format {
+            get {
+                return ResourceManager.GetString("Tracing_ProtocolOpCode_Format", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Cerca una stringa localizzata simile a Protocol result {0} at attempt {1}.
+        /// </summary>
+        internal static string Tracing_ProtocolResult_Format {
+            get {
+                return ResourceManager.GetString("Tracing_ProtocolResult_Format", resourceCulture);
+            }
+        }
     }
 }

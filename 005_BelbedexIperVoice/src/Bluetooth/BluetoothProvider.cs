@@ -7,7 +7,6 @@ namespace Belbedex.IperVoice.Bluetooth
 	using System.Threading;
 	using InTheHand.Net;
 	using InTheHand.Net.Bluetooth;
-	using InTheHand.Net.Bluetooth.AttributeIds;
 	using InTheHand.Net.Sockets;
 	using ZENLANIX.System.Logging;
 	using ZENLANIX.System.Globalization;

@@ -1,0 +1,181 @@
+using System;
+using System.Linq;
+using System.Text;
+using Belbedex.IperVoice.Bll.Bo;
+using Belbedex.IperVoice.Configuration;
+using Belbedex.IperVoice.Data;
+using DeviceSimulator;
+using Xunit;
+
+namespace IPerVoice.Tests
+{
+    public class DeviceTests
+    {
+        private static string Ascii(byte[] bytes) { return Encoding.ASCII.GetString(bytes); }
+
+        [Fact]
+        public void FindsConnectsAndDisconnectsTheConfiguredUnits()
+        {
+            var application = TestSetup.Capture("Application");
+            var provider = Units.ConnectTo("IPerVoice Decoder");
+            Assert.True(provider.IsProviderSupported);
+            Assert.Contains("Bluetooth radio stack: MicrosoftStack", application.GetEvents().Select(e => e.RenderedMessage));
+
+            // The name filter or the class filter lets a unit in; the headset matches neither.
+            Assert.Equal(new[] { "IPerVoice Decoder", "IPerVoice Lift", "Intercom interface" },
+                provider.GetAvailableProviders().Select(p => p.DeviceName).OrderBy(n => n, StringComparer.Ordinal));
+            Assert.True(provider.IsConnected);
+            provider.Disconnect();
+            Assert.False(provider.IsConnected);
+
+            Units.Lift.Stop();
+            try
+            {
+                Assert.DoesNotContain("IPerVoice Lift", provider.GetAvailableProviders().Select(p => p.DeviceName));
+            }
+            finally
+            {
+                Units.Lift.Start();
+            }
+        }
+
+        [Fact]
+        public void ChecksTheTypeOfTheConnectedUnit()
+        {
+            var provider = Units.ConnectTo("Intercom interface");
+            DeviceTypeCode type;
+            Assert.Equal(ProtocolResult.Success, provider.GetDeviceType(out type));
+            Assert.Equal(DeviceTypeCode.Intercom, type);
+            Assert.Equal(ProtocolResult.Success, provider.DeviceCheck(DeviceTypeCode.Intercom));
+            Assert.Equal(ProtocolResult.DeviceTypeNotMatched, provider.DeviceCheck(DeviceTypeCode.Decoder));
+        }
+
+        [Fact]
+        public void WritesADecoderAndReadsItBack()
+        {
+            var site = SiteFileTests.LoadSample();
+            var decoder = site.BlockList[0].StairList[0].DecoderList[0];
+            var configurator = new DeviceConfigurator(Units.ConnectTo("IPerVoice Decoder"));
+
+            Assert.Equal(ProtocolResult.Success, configurator.WriteDeviceData(decoder));
+            var settings = Units.Decoder.Records[4];
+            // Flags "03" (Rossi: master door phone and alarm), T1 30 and T2 120 in hex, audio
+            // channel of the stair's gateway, code 1 as four hex digits.
+            Assert.Equal("0003001E0078", Ascii(settings.Take(2).ToArray()).Replace("\u0001\0", "00") + Ascii(settings.Skip(2).Take(10).ToArray()));
+            Assert.Equal(3, settings[12]);
+            Assert.Equal("0001", Ascii(settings.Skip(13).ToArray()));
+            Assert.Equal("0312", Ascii(Units.Decoder.Records[0].Skip(2).Take(4).ToArray()));
+
+            var read = new DecoderBo();
+            Assert.Equal(ProtocolResult.Success, configurator.ReadDeviceData(read));
+            Assert.Equal(new object[] { 1, "001", 30, 120 }, new object[] { read.Id, read.Uri, read.TimerT1, read.TimerT2 });
+            Assert.Equal(new[] { "0312", "0105", "\0\0\0\0", "\0\0\0\0" }, read.ApartmentList.Select(a => Ascii(a.Code)));
+            Assert.Equal(new byte[] { 3, 0, 0, 0 }, read.ApartmentList.Select(a => a.MasterAlarm));
+            Assert.Equal(decoder.ApartmentList[0].ButtonCode04, read.ApartmentList[0].ButtonCode04);
+
+            // The site's timers and the gateway's audio channel are read from the decoder too.
+            var freshSite = SiteFileTests.LoadSample();
+            freshSite.TimerT1 = 0;
+            var gateway = freshSite.BlockList[0].StairList[0].GatewayList[0];
+            gateway.AudioChannel = 0;
+            Assert.Equal(ProtocolResult.Success, configurator.ReadDeviceData(freshSite));
+            Assert.Equal(ProtocolResult.Success, configurator.ReadDeviceData(gateway));
+            Assert.Equal(new object[] { 30, 120, (byte)3 }, new object[] { freshSite.TimerT1, freshSite.TimerT2, gateway.AudioChannel });
+        }
+
+        [Fact]
+        public void WritesAnApartmentThroughItsDecoderAndReadsItAtItsPort()
+        {
+            var decoder = SiteFileTests.LoadSample().BlockList[0].StairList[0].DecoderList[0];
+            var configurator = new DeviceConfigurator(Units.ConnectTo("IPerVoice Decoder"));
+            var bianchi = decoder.ApartmentList[1];
+            bianchi.MasterAlarm = 2;
+            bianchi.ButtonCode01[0] = (byte)'4';
+            Assert.Equal(ProtocolResult.Success, configurator.WriteDeviceData(bianchi));
+
+            var copy = bianchi.DeepCopy();
+            copy.MasterAlarm = 0;
+            copy.ButtonCode01[0] = 0;
+            Assert.Equal(ProtocolResult.Success, configurator.ReadDeviceData(copy));
+            Assert.True(copy.FromDevice);
+            Assert.Equal(new object[] { "0105", (byte)2, (byte)'4' }, new object[] { copy.Uri, copy.MasterAlarm, copy.ButtonCode01[0] });
+            Assert.True(copy.CallButtonList.All(b => b.FromDevice));
+        }
+
+        [Fact]
+        public void WritesIntercomsAndIntegratedDoorPhonesAndReadsThemBack()
+        {
+            var apartment = SiteFileTests.LoadSample().BlockList[0].StairList[0].DecoderList[0].ApartmentList[0];
+            apartment.GetChildren();
+            var intercom = apartment.IntercomList[0];
+            var configurator = new DeviceConfigurator(Units.ConnectTo("Intercom interface"));
+            Assert.Equal(ProtocolResult.Success, configurator.WriteDeviceData(intercom));
+
+            var read = new IntercomBo();
+            Assert.Equal(ProtocolResult.Success, configurator.ReadDeviceData(read));
+            Assert.Equal(new object[] { (byte)1, (byte)0, 30, 120 }, new object[] { read.Id, read.ApartmentId, read.TimerT1, read.TimerT2 });
+            Assert.Equal(intercom.DoorPhoneList[1].ButtonCode, read.DoorPhoneList[1].ButtonCode);
+            Assert.Equal(new byte[7], read.DoorPhoneList[2].ButtonCode);
+
+            var hall = intercom.DoorPhoneList[1];
+            hall.ButtonCode[0] = 3;
+            Assert.Equal(ProtocolResult.Success, configurator.WriteDeviceData(hall));
+            var copy = hall.DeepCopy();
+            copy.ButtonCode[0] = 0;
+            Assert.Equal(ProtocolResult.Success, configurator.ReadDeviceData(copy));
+            Assert.True(copy.FromDevice);
+            Assert.Equal(3, copy.ButtonCode[0]);
+        }
+
+        [Fact]
+        public void WritesALiftCodeAndReadsItBack()
+        {
+            var lift = SiteFileTests.LoadSample().BlockList[0].StairList[0].LiftList[1];
+            var configurator = new DeviceConfigurator(Units.ConnectTo("IPerVoice Lift"));
+            Assert.Equal(ProtocolResult.Success, configurator.WriteDeviceData(lift));
+            var copy = lift.DeepCopy();
+            copy.Code = null;
+            Assert.Equal(ProtocolResult.Success, configurator.ReadDeviceData(copy));
+            Assert.Equal("L2", copy.Uri);
+        }
+
+        [Fact]
+        public void FailuresAreReportedAndALostUnitDisconnects()
+        {
+            Assert.Equal(ProtocolResult.Aborted, new DeviceConfigurator(null).ReadDeviceData(new SiteBo()));
+
+            var provider = Units.ConnectTo("IPerVoice Decoder");
+            var configurator = new DeviceConfigurator(provider);
+            Assert.Equal(ProtocolResult.Unknown, configurator.WriteDeviceData(new ApartmentBo()));
+            Assert.False(provider.IsConnected);
+
+            provider = Units.ConnectTo("IPerVoice Decoder");
+            Units.Decoder.Stop();
+            try
+            {
+                Assert.Equal(ProtocolResult.DeviceLost, configurator.ReadDeviceData(new SiteBo()));
+                Assert.False(provider.IsConnected);
+
+                foreach (var fault in new[]
+                {
+                    Tuple.Create(UnitSimulator.Frame(DeviceOpCode.NackReply), ProtocolResult.NakReceived),
+                    Tuple.Create(new byte[] { 0xF2, 84, 0x19, 1, 0x30, 0x30, 0xF3 }, ProtocolResult.ChecksumFail)
+                })
+                {
+                    using (var unit = new FaultyUnit(47101, fault.Item1))
+                    {
+                        provider = Units.ConnectTo("IPerVoice Decoder");
+                        DeviceTypeCode type;
+                        Assert.Equal(fault.Item2, provider.GetDeviceType(out type));
+                        Assert.Equal(3, unit.FramesReceived);
+                    }
+                }
+            }
+            finally
+            {
+                Units.Provider.Disconnect();
+                Units.Decoder.Start();
+            }
+        }
+    }
+}
