@@ -101,8 +101,12 @@ namespace IPerVoice.Tests
         [Fact]
         public void FactoryHelperPassesNamedArgumentsToTheConstructor()
         {
-            var probe = FactoryHelper.Resolve<IProbe>("Probe_FormFactory", new Hashtable { { "businessObject", "site" } });
-            Assert.Equal("site", probe.BusinessObject);
+            var lift = SiteFileTests.LoadSample().BlockList[0].StairList[0].LiftList[0];
+            var form = FactoryHelper.Resolve<IPerVoiceConfig.Forms.IBusinessObjectForm>("LiftBo_FormFactory", new Hashtable { { "businessObject", lift } });
+            Assert.IsType<IPerVoiceConfig.Forms.LiftBoForm>(form);
+            Assert.Equal("Lift 1", form.CaptionTitle);
+            Assert.True(form.IsBoValidated);
+            FactoryHelper.Release(form);
         }
 
         [Fact]
@@ -159,16 +163,5 @@ namespace IPerVoice.Tests
 
             Assert.Equal(typeof(SystemTests).Assembly.GetName().Version.ToString(), AssemblyAttributeAccessor.Version);
         }
-    }
-
-    public interface IProbe
-    {
-        object BusinessObject { get; }
-    }
-
-    public class Probe : IProbe
-    {
-        public Probe(object businessObject) { BusinessObject = businessObject; }
-        public object BusinessObject { get; private set; }
     }
 }

@@ -133,6 +133,30 @@ namespace IPerVoiceConfig.Forms
             }
         }
 
+        /// <summary>
+        /// Each form overrides this to check that Bo is the type it shows.
+        /// </summary>
+        protected virtual bool ValidateBusinessObjectType()
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// A hyperlink clicked in a list asks the host to select the clicked object.
+        /// </summary>
+        protected void ListHyperlinkClicked<T>(BrightIdeasSoftware.HyperlinkClickedEventArgs e) where T : IperVoiceObjectBo
+        {
+            var bo = e.Model as T;
+            if (bo != null)
+            {
+                OnBusinessObjectOperationRequest(new BusinessObjectOperationEventArgs()
+                {
+                    Operation = BusinessObjectOperations.ObjectSelectionChanged,
+                    BusinessObject = bo
+                });
+            }
+        }
+
         protected bool InternalValidateBusinessObjectType(Type expectedType, bool raiseException)
         {
             var result = false;
