@@ -41,7 +41,7 @@ namespace IPerVoice.Tests
         /// <summary>
         /// Runs an action that shows message boxes, closes each one, and returns their texts.
         /// </summary>
-        public static List<string> AnswerMessageBoxes(Action action)
+        public static List<string> AnswerMessageBoxes(Action action, Action<List<string>> onTick = null)
         {
             var texts = new List<string>();
             var timer = new Timer { Interval = 50 };
@@ -53,6 +53,8 @@ namespace IPerVoice.Tests
                     texts.Add(field == null ? box.Text : (string)field.GetValue(box));
                     box.Close();
                 }
+                if (onTick != null)
+                    onTick(texts);
             };
             timer.Start();
             try

@@ -74,7 +74,6 @@ namespace IPerVoiceConfig.Forms {
             this.cbBluetoothDevices.DropDownWidth = 245;
             this.cbBluetoothDevices.FormattingEnabled = true;
             this.cbBluetoothDevices.Name = "cbBluetoothDevices";
-            this.cbBluetoothDevices.Sorted = true;
             this.cbBluetoothDevices.SelectedIndexChanged += new System.EventHandler(this.cbBluetoothDevices_SelectedIndexChanged);
             // 
             // lblComboComPort

@@ -128,6 +128,9 @@ namespace IPerVoiceConfig.Forms {
                         if ((bool) e.Result) {
                             enableConnectStep();
                         } else {
+                            // The user can search again or cancel.
+                            enableSearchStep();
+                            btnCancel.Enabled = true;
                             MessageBox.Show(Resources.ConnectForm_BluetoothDevice_NotFound,
                                 Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         }

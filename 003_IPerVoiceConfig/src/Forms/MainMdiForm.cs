@@ -5,7 +5,10 @@ namespace IPerVoiceConfig.Forms
     using System.Windows.Forms;
     using ZENLANIX.System;
     using Belbedex.IperVoice.Bll.Bo;
+    using Belbedex.IperVoice.Configuration;
     using Belbedex.IperVoice.Controllers;
+    using Belbedex.IperVoice.Data;
+    using Belbedex.IperVoice.Providers;
     using IPerVoiceConfig.Helpers;
     using IPerVoiceConfig.Properties;
 
@@ -150,6 +153,39 @@ namespace IPerVoiceConfig.Forms
             return null;
         }
 
+        /// <summary>
+        /// Reads or writes the unit of an object, connecting first through ConnectForm when no
+        /// unit is connected. A failed read and every write show their result.
+        /// </summary>
+        private bool ExecuteDeviceRequest(BusinessObjectOperations operation, IperVoiceObjectBo bo)
+        {
+            var provider = ConfigDeviceProviderFactory.GetConfigDeviceProvider();
+            if (!provider.IsConnected)
+            {
+                using (var connectForm = new ConnectForm())
+                {
+                    if (connectForm.ShowDialog(this) != DialogResult.OK)
+                        return false;
+                }
+            }
+            var configurator = new DeviceConfigurator(provider);
+            var isRead = operation == BusinessObjectOperations.DeviceReadRequest;
+            var result = isRead ? configurator.ReadDeviceData(bo) : configurator.WriteDeviceData(bo);
+            if (!isRead || result != ProtocolResult.Success)
+            {
+                MessageBox.Show(this, Resources.ResourceManager.GetString(result.ToResourceKey(), Resources.Culture),
+                    isRead ? Resources.MainMdiForm_DeviceReadResultTitle : Resources.MainMdiForm_DeviceWriteResultTitle,
+                    MessageBoxButtons.OK, result == ProtocolResult.Success ? MessageBoxIcon.Information : MessageBoxIcon.Error);
+            }
+            return result == ProtocolResult.Success;
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            ConfigDeviceProviderFactory.GetConfigDeviceProvider().Disconnect();
+            base.OnFormClosed(e);
+        }
+
         #region Events handlers
 
         private void businessObjectForm_BusinessObjectOperationRequest(object sender, BusinessObjectOperationEventArgs e)
@@ -160,6 +196,10 @@ namespace IPerVoiceConfig.Forms
                     // The new selection closes the form that asks for it, so it runs once that
                     // form's event has returned.
                     BeginInvoke((Action)(() => SelectObject(e.BusinessObject)));
+                    break;
+                case BusinessObjectOperations.DeviceReadRequest:
+                case BusinessObjectOperations.DeviceWriteRequest:
+                    e.result = ExecuteDeviceRequest(e.Operation, e.BusinessObject);
                     break;
             }
         }
