@@ -44,23 +44,29 @@ namespace DeviceSimulator
 
         public void Start()
         {
+            lock (sync) running = true;
             listener.Start();
             acceptThread = new Thread(AcceptLoop) { IsBackground = true, Name = "Unit " + Type };
             acceptThread.Start();
         }
 
+        /// <summary>
+        /// Stops listening and drops every connection, as a unit that is switched off.
+        /// </summary>
         public void Stop()
         {
-            listener.Stop();
             lock (sync)
             {
+                running = false;
                 foreach (var client in clients)
                     client.Close();
                 clients.Clear();
             }
+            listener.Stop();
         }
 
         private readonly List<TcpClient> clients = new List<TcpClient>();
+        private bool running;
 
         private void AcceptLoop()
         {
@@ -69,7 +75,16 @@ namespace DeviceSimulator
                 while (true)
                 {
                     var client = listener.AcceptTcpClient();
-                    lock (sync) clients.Add(client);
+                    lock (sync)
+                    {
+                        // A connection accepted while stopping is dropped too.
+                        if (!running)
+                        {
+                            client.Close();
+                            continue;
+                        }
+                        clients.Add(client);
+                    }
                     new Thread(() => Serve(client)) { IsBackground = true }.Start();
                 }
             }

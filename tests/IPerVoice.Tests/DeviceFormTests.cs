@@ -52,8 +52,10 @@ namespace IPerVoice.Tests
                 var devices = Ui.Find<ComboBox>(connect, "cbBluetoothDevices");
                 if (!searched)
                 {
-                    searched = true;
-                    Ui.Find<Button>(connect, "btnSearch").PerformClick();
+                    // A search that started disables the button until it ends.
+                    var search = Ui.Find<Button>(connect, "btnSearch");
+                    search.PerformClick();
+                    searched = !search.Enabled;
                 }
                 else if (devices.Enabled && devices.Items.Count > 0 && Ui.Find<Button>(connect, "btnConnect").Enabled)
                 {
@@ -104,8 +106,9 @@ namespace IPerVoice.Tests
                     {
                         if (!searched && connect.Visible)
                         {
-                            searched = true;
-                            Ui.Find<Button>(connect, "btnSearch").PerformClick();
+                            var search = Ui.Find<Button>(connect, "btnSearch");
+                            search.PerformClick();
+                            searched = !search.Enabled;
                         }
                         else if (texts.Count > 0 && connect.Visible)
                             Ui.Find<Button>(connect, "btnCancel").PerformClick();

@@ -58,7 +58,7 @@ namespace IPerVoice.Tests
                     "    Villas", "     Villa 1", "      Villa Neri", "       DoorPhones", "        Gate", "    Lifts", "     Lift 1", "     Lift 2",
                     "   Stair A2", "    Decoders", "     Decoder 4", ""), Describe(Tree(form).Nodes[0]));
 
-                var site = form.Site;
+                var site = form.LoadedSite;
                 var bad = Path.GetTempFileName();
                 try
                 {
@@ -76,7 +76,7 @@ namespace IPerVoice.Tests
                 {
                     File.Delete(bad);
                 }
-                Assert.Same(site, form.Site);
+                Assert.Same(site, form.LoadedSite);
                 Assert.Equal("Residenza Aurora", Tree(form).Nodes[0].Text);
             }
         }
@@ -131,7 +131,7 @@ namespace IPerVoice.Tests
                 Ui.ClickCell(list, 1, 1);
                 Assert.True(Ui.WaitFor(() => form.CurrentForm is DecoderBoForm));
                 Assert.Equal("Decoder 2", Tree(form).SelectedNode.Text);
-                Assert.Same(form.Site.BlockList[0].StairList[0].DecoderList[1], Tree(form).SelectedNode.Tag);
+                Assert.Same(form.LoadedSite.BlockList[0].StairList[0].DecoderList[1], Tree(form).SelectedNode.Tag);
             }
         }
 
@@ -146,7 +146,7 @@ namespace IPerVoice.Tests
             Assert.Equal(new[] { "&Open...", "&Close", "E&xit" }, file.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
 
             file.DropDownItems[1].PerformClick();
-            Assert.Null(form.Site);
+            Assert.Null(form.LoadedSite);
             Assert.Null(form.CurrentForm);
             Assert.Equal("No site loaded.", Tree(form).Nodes.Cast<TreeNode>().Single().Text);
 

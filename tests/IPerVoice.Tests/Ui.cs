@@ -44,9 +44,19 @@ namespace IPerVoice.Tests
         public static List<string> AnswerMessageBoxes(Action action, Action<List<string>> onTick = null)
         {
             var texts = new List<string>();
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            var watch = Stopwatch.StartNew();
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
+                // A dialog nobody answers fails the test instead of hanging it.
+                if (watch.Elapsed > TimeSpan.FromSeconds(30))
+                {
+                    texts.Add("(timed out)");
+                    foreach (var form in Application.OpenForms.Cast<Form>().Except(before).ToList())
+                        form.Close();
+                    return;
+                }
                 foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                 {
                     var field = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);

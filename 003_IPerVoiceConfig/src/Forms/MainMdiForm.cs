@@ -30,7 +30,7 @@ namespace IPerVoiceConfig.Forms
         /// <summary>
         /// The loaded site, or null.
         /// </summary>
-        public SiteBo Site { get; private set; }
+        public SiteBo LoadedSite { get; private set; }
 
         /// <summary>
         /// The form of the selected object, or null.
@@ -56,7 +56,7 @@ namespace IPerVoiceConfig.Forms
                 return false;
             }
             CloseSite();
-            Site = site;
+            LoadedSite = site;
             InitializeDeviceList();
             return site != null;
         }
@@ -64,7 +64,7 @@ namespace IPerVoiceConfig.Forms
         public void CloseSite()
         {
             CloseCurrentForm();
-            Site = null;
+            LoadedSite = null;
             InitializeDeviceList();
         }
 
@@ -72,13 +72,13 @@ namespace IPerVoiceConfig.Forms
         {
             deviceTree.BeginUpdate();
             deviceTree.Nodes.Clear();
-            if (Site == null)
+            if (LoadedSite == null)
             {
                 deviceTree.Nodes.Add(new TreeNode(Resources.MainMdiForm_InitializeDeviceList_EmptyMsg) { ForeColor = SystemColors.GrayText });
             }
             else
             {
-                var root = CreateNode(Site);
+                var root = CreateNode(LoadedSite);
                 deviceTree.Nodes.Add(root);
                 root.Expand();
             }
