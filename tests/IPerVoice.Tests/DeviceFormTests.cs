@@ -173,8 +173,7 @@ namespace IPerVoice.Tests
             using (var form = OpenSample("Bianchi"))
             {
                 Assert.Equal(new[] { "Success" }, Click(form, "btnWriteBt"));
-                // The unit now holds Bianchi at port 1, with no flags; another apartment's flags
-                // written by hand show that the read comes from the unit.
+                // The write sent the whole decoder: the unit holds Bianchi at port 1.
                 var records = Units.Decoder.Records;
                 Assert.Equal("0105", Encoding.ASCII.GetString(records[1].Skip(2).Take(4).ToArray()));
                 Assert.Empty(Click(form, "btnReadBt"));
