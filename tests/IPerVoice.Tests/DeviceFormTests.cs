@@ -140,10 +140,13 @@ namespace IPerVoice.Tests
         [Fact]
         public void LiftWriteThenReadShowsTheCodeReadBack()
         {
-            Units.ConnectTo("IPerVoice Lift");
+            // Connected to the decoder, the lift write leaves it; the next goes through ConnectForm.
+            Units.ConnectTo("IPerVoice Decoder");
             using (var form = OpenSample("Lift 2"))
             {
-                Assert.Equal(new[] { "Success" }, Click(form, "btnWriteBt"));
+                Assert.Equal(new[] { "DeviceTypeNotMatched" }, Click(form, "btnWriteBt"));
+                Assert.False(Units.Provider.IsConnected);
+                Assert.Equal(new[] { "Success" }, Click(form, "btnWriteBt", ConnectTo("IPerVoice Lift")));
                 Assert.Equal("L2", Encoding.ASCII.GetString(Units.Lift.Records[0].Skip(2).ToArray()));
                 Assert.Empty(Click(form, "btnReadBt"));
                 Assert.Equal("L2", Control<TextBox>(form, "txtCode").Text);

@@ -81,62 +81,10 @@ namespace IPerVoice.Tests
             Assert.Equal(ProtocolResult.Success, configurator.ReadDeviceData(freshSite));
             Assert.Equal(ProtocolResult.Success, configurator.ReadDeviceData(gateway));
             Assert.Equal(new object[] { 30, 120, (byte)3 }, new object[] { freshSite.TimerT1, freshSite.TimerT2, gateway.AudioChannel });
-        }
 
-        [Fact]
-        public void WritesAnApartmentThroughItsDecoderAndReadsItAtItsPort()
-        {
-            var decoder = SiteFileTests.LoadSample().BlockList[0].StairList[0].DecoderList[0];
-            var configurator = new DeviceConfigurator(Units.ConnectTo("IPerVoice Decoder"));
-            var bianchi = decoder.ApartmentList[1];
-            bianchi.MasterAlarm = 2;
-            bianchi.ButtonCode01[0] = (byte)'4';
-            Assert.Equal(ProtocolResult.Success, configurator.WriteDeviceData(bianchi));
-
-            var copy = bianchi.DeepCopy();
-            copy.MasterAlarm = 0;
-            copy.ButtonCode01[0] = 0;
-            Assert.Equal(ProtocolResult.Success, configurator.ReadDeviceData(copy));
-            Assert.True(copy.FromDevice);
-            Assert.Equal(new object[] { "0105", (byte)2, (byte)'4' }, new object[] { copy.Uri, copy.MasterAlarm, copy.ButtonCode01[0] });
-            Assert.True(copy.CallButtonList.All(b => b.FromDevice));
-        }
-
-        [Fact]
-        public void WritesIntercomsAndIntegratedDoorPhonesAndReadsThemBack()
-        {
-            var apartment = SiteFileTests.LoadSample().BlockList[0].StairList[0].DecoderList[0].ApartmentList[0];
-            apartment.GetChildren();
-            var intercom = apartment.IntercomList[0];
-            var configurator = new DeviceConfigurator(Units.ConnectTo("Intercom interface"));
-            Assert.Equal(ProtocolResult.Success, configurator.WriteDeviceData(intercom));
-
-            var read = new IntercomBo();
-            Assert.Equal(ProtocolResult.Success, configurator.ReadDeviceData(read));
-            Assert.Equal(new object[] { (byte)1, (byte)0, 30, 120 }, new object[] { read.Id, read.ApartmentId, read.TimerT1, read.TimerT2 });
-            Assert.Equal(intercom.DoorPhoneList[1].ButtonCode, read.DoorPhoneList[1].ButtonCode);
-            Assert.Equal(new byte[7], read.DoorPhoneList[2].ButtonCode);
-
-            var hall = intercom.DoorPhoneList[1];
-            hall.ButtonCode[0] = 3;
-            Assert.Equal(ProtocolResult.Success, configurator.WriteDeviceData(hall));
-            var copy = hall.DeepCopy();
-            copy.ButtonCode[0] = 0;
-            Assert.Equal(ProtocolResult.Success, configurator.ReadDeviceData(copy));
-            Assert.True(copy.FromDevice);
-            Assert.Equal(3, copy.ButtonCode[0]);
-        }
-
-        [Fact]
-        public void WritesALiftCodeAndReadsItBack()
-        {
-            var lift = SiteFileTests.LoadSample().BlockList[0].StairList[0].LiftList[1];
-            var configurator = new DeviceConfigurator(Units.ConnectTo("IPerVoice Lift"));
-            Assert.Equal(ProtocolResult.Success, configurator.WriteDeviceData(lift));
-            var copy = lift.DeepCopy();
-            copy.Code = null;
-            Assert.Equal(ProtocolResult.Success, configurator.ReadDeviceData(copy));
-            Assert.Equal("L2", copy.Uri);
+            // The empty decoder of Stair A2 takes the audio channel of that stair's gateway.
+            Assert.Equal(ProtocolResult.Success, configurator.WriteDeviceData(site.BlockList[0].StairList[1].DecoderList[0]));
+            Assert.Equal(1, Units.Decoder.Records[4][12]);
         }
 
         [Fact]

@@ -56,7 +56,7 @@ namespace IPerVoice.Tests
                     "      Rossi", "       DoorPhones", "        Main entrance", "        Garage", "       Intercoms", "        Intercom Rossi",
                     "         Kitchen", "         Hall", "      Bianchi", "       DoorPhones", "        Main entrance", "     Decoder 2", "      Verdi",
                     "    Villas", "     Villa 1", "      Villa Neri", "       DoorPhones", "        Gate", "    Lifts", "     Lift 1", "     Lift 2",
-                    "   Stair A2", "    Decoders", "     Decoder 4", ""), Describe(Tree(form).Nodes[0]));
+                    "   Stair A2", "    Gateway A2", "    Decoders", "     Decoder 4", ""), Describe(Tree(form).Nodes[0]));
 
                 var site = form.LoadedSite;
                 var bad = Path.GetTempFileName();

@@ -60,7 +60,8 @@ namespace IPerVoice.Tests
     public class GatewaySpec { public int Id; public string Name = ""; public byte AudioChannel; }
 
     /// <summary>
-    /// Writes a site configuration file in the format of shared/FORMATS.md: section 0 holds the
+    /// Writes a site configuration file as the parsers read it (Dal.ConfigurationFile and the Site,
+    /// Block, Stair, Decoder, Villa, Lift and Gateway constructors in Domain): section 0 holds the
     /// site, block and stair headers and descriptions, lifts and gateways; every decoder and villa
     /// gets a section of its own.
     /// </summary>

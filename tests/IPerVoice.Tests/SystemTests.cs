@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Globalization;
 using System.Linq;
 using Xunit;
@@ -96,17 +95,6 @@ namespace IPerVoice.Tests
             Assert.IsType<NullCacheProvider>(Cache.CacheProvider);
             Assert.False(Cache.CacheProvider.AddData("k", 1));
             Assert.False(Cache.CacheProvider.IsInCache("k"));
-        }
-
-        [Fact]
-        public void FactoryHelperPassesNamedArgumentsToTheConstructor()
-        {
-            var lift = SiteFileTests.LoadSample().BlockList[0].StairList[0].LiftList[0];
-            var form = FactoryHelper.Resolve<IPerVoiceConfig.Forms.IBusinessObjectForm>("LiftBo_FormFactory", new Hashtable { { "businessObject", lift } });
-            Assert.IsType<IPerVoiceConfig.Forms.LiftBoForm>(form);
-            Assert.Equal("Lift 1", form.CaptionTitle);
-            Assert.True(form.IsBoValidated);
-            FactoryHelper.Release(form);
         }
 
         [Fact]

@@ -8,13 +8,13 @@ using Xunit;
 namespace IPerVoice.Tests
 {
     /// <summary>
-    /// Configures log4net from the App.config once, before any provider caches its loggers.
+    /// Configures log4net through the program's Configurator once, before any provider caches its loggers.
     /// </summary>
     internal static class TestSetup
     {
         static TestSetup()
         {
-            log4net.Config.XmlConfigurator.Configure();
+            Belbedex.IperVoice.Core.Logging.Configurator.Configure();
         }
 
         public static void EnsureConfigured()

@@ -154,6 +154,7 @@ namespace IPerVoiceConfig.Forms
                     Operation = BusinessObjectOperations.ObjectSelectionChanged,
                     BusinessObject = bo
                 });
+                e.Handled = true;
             }
         }
 

@@ -155,12 +155,13 @@ namespace IPerVoiceConfig.Forms
 
         /// <summary>
         /// Reads or writes the unit of an object, connecting first through ConnectForm when no
-        /// unit is connected. A failed read and every write show their result.
+        /// unit is connected or there is no Bluetooth support (ConnectForm then says so). A failed
+        /// read and every write show their result.
         /// </summary>
         private bool ExecuteDeviceRequest(BusinessObjectOperations operation, IperVoiceObjectBo bo)
         {
             var provider = ConfigDeviceProviderFactory.GetConfigDeviceProvider();
-            if (!provider.IsConnected)
+            if (!provider.IsProviderSupported || !provider.IsConnected)
             {
                 using (var connectForm = new ConnectForm())
                 {
@@ -171,6 +172,9 @@ namespace IPerVoiceConfig.Forms
             var configurator = new DeviceConfigurator(provider);
             var isRead = operation == BusinessObjectOperations.DeviceReadRequest;
             var result = isRead ? configurator.ReadDeviceData(bo) : configurator.WriteDeviceData(bo);
+            // A unit of another type is left, so the next request chooses one in ConnectForm.
+            if (result == ProtocolResult.DeviceTypeNotMatched)
+                provider.Disconnect();
             if (!isRead || result != ProtocolResult.Success)
             {
                 MessageBox.Show(this, Resources.ResourceManager.GetString(result.ToResourceKey(), Resources.Culture),
@@ -182,7 +186,9 @@ namespace IPerVoiceConfig.Forms
 
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
-            ConfigDeviceProviderFactory.GetConfigDeviceProvider().Disconnect();
+            var provider = ConfigDeviceProviderFactory.GetConfigDeviceProvider();
+            if (provider.IsProviderSupported)
+                provider.Disconnect();
             base.OnFormClosed(e);
         }
 

@@ -57,8 +57,8 @@ namespace Belbedex.IperVoice.Controllers
                 if (section != null)
                 {
                     Site siteDomain = new Site(section, cfgFile);
-                    // Mapping leaves parents as plain IperVoiceObjectBo placeholders, so they are
-                    // replaced with the real business objects before returning.
+                    // Mapping already gives each parent its real business object; any plain
+                    // IperVoiceObjectBo placeholder left would be replaced here.
                     site = ResolveParentObjectsType(BoMapper.ToBusinessObject(siteDomain));
                 }
             }

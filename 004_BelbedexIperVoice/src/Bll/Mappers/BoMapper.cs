@@ -87,8 +87,6 @@ namespace Belbedex.IperVoice.Bll.Mappers
 
 		public static BlockBo ToBusinessObject(Block entity)
 		{
-
-
 			BlockBo result = Map<Block, BlockBo>(entity);
 
 			return result;
@@ -96,10 +94,6 @@ namespace Belbedex.IperVoice.Bll.Mappers
 
 		public static StairBo ToBusinessObject(Stair entity)
 		{
-
-
-
-
 			StairBo result = Map<Stair, StairBo>(entity);
 
 			return result;
@@ -107,7 +101,6 @@ namespace Belbedex.IperVoice.Bll.Mappers
 
 		public static DecoderBo ToBusinessObject(Decoder entity)
 		{
-
 			DecoderBo result = Map<Decoder, DecoderBo>(entity);
 
 			return result;
@@ -115,7 +108,6 @@ namespace Belbedex.IperVoice.Bll.Mappers
 
 		public static VillaBo ToBusinessObject(Villa entity)
 		{
-
 			VillaBo result = Map<Villa, VillaBo>(entity);
 
 			return result;
@@ -137,7 +129,6 @@ namespace Belbedex.IperVoice.Bll.Mappers
 
 		public static IntercomBo ToBusinessObject(Intercom entity)
 		{
-
 			IntercomBo result = Map<Intercom, IntercomBo>(entity);
 
 			return result;
@@ -145,7 +136,6 @@ namespace Belbedex.IperVoice.Bll.Mappers
 
 		public static ApartmentBo ToBusinessObject(Apartment entity)
 		{
-
 			ApartmentBo result = Map<Apartment, ApartmentBo>(entity);
 
 			return result;
