@@ -6,6 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 using Belbedex.IperVoice.Configuration;
 using BrightIdeasSoftware;
+using Castle.DynamicProxy;
 using IPerVoiceConfig.Forms;
 using Xunit;
 
@@ -99,8 +100,12 @@ namespace IPerVoice.Tests
             try
             {
                 TestSetup.EnsureConfigured();
+                // Then a search whose radio fails on the worker thread: the same message, no crash.
+                foreach (var radioFails in new[] { false, true })
                 using (var connect = new ConnectForm())
                 {
+                    if (radioFails)
+                        connect.Provider = new ProxyGenerator().CreateInterfaceProxyWithTarget(connect.Provider, new RadioFails());
                     var searched = false;
                     var messages = Ui.AnswerMessageBoxes(() => Assert.Equal(DialogResult.Cancel, connect.ShowDialog()), texts =>
                     {
@@ -119,6 +124,16 @@ namespace IPerVoice.Tests
             finally
             {
                 foreach (var unit in stopped) unit.Start();
+            }
+        }
+
+        private class RadioFails : IInterceptor
+        {
+            public void Intercept(IInvocation invocation)
+            {
+                if (invocation.Method.Name == "GetAvailableProviders")
+                    throw new System.IO.IOException("The radio failed.");
+                invocation.Proceed();
             }
         }
 

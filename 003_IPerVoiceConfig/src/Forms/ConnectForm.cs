@@ -64,7 +64,7 @@ namespace IPerVoiceConfig.Forms {
         }
 
         private void btnSearch_Click(object sender, EventArgs e) {
-            // The cursor saved here is restored in doDeviceSearch once the search returns.
+            // The cursor saved here is restored on the UI thread once the worker completes.
             currentCursor = Cursor.Current;
             Cursor.Current = Cursors.WaitCursor;
             clearDeviceList();
@@ -116,6 +116,7 @@ namespace IPerVoiceConfig.Forms {
         }
 
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
+            Cursor.Current = currentCursor;
             // On cancellation the method returns early, so the request is not reset to Idle.
             if (e.Cancelled) {
                 DialogResult = DialogResult.Cancel;
@@ -125,7 +126,8 @@ namespace IPerVoiceConfig.Forms {
                 // Idle only at the end of this method.
                 switch (currentRequest.Request) {
                     case WorkerRequest.DeviceSearch:
-                        if ((bool) e.Result) {
+                        // A search that threw counts as one that found nothing.
+                        if (e.Error == null && (bool) e.Result) {
                             enableConnectStep();
                         } else {
                             // The user can search again or cancel.
@@ -136,7 +138,7 @@ namespace IPerVoiceConfig.Forms {
                         }
                         break;
                     case WorkerRequest.DeviceConnect:
-                        if ((bool) e.Result) {
+                        if (e.Error == null && (bool) e.Result) {
                             // Setting DialogResult to OK closes the modal form and reports a
                             // successful connection.
                             DialogResult = DialogResult.OK;
@@ -219,7 +221,6 @@ namespace IPerVoiceConfig.Forms {
             bool result = false;
             // The search returns true only if at least one provider was found.
             providerInfoList = Provider.GetAvailableProviders();
-            Cursor.Current = currentCursor;
             if (providerInfoList.Count > 0) {
                 result = true;
             }
