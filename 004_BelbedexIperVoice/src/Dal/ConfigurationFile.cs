@@ -37,9 +37,10 @@ namespace Belbedex.IperVoice.Dal
             binaryReader = new BinaryReader(this);
 
             // Sections are read starting at position 0; any invalid section header makes the whole
-            // file rejected.
+            // file rejected, and the file is closed before the exception is thrown.
             if (!BuildSectionList())
             {
+                Dispose();
                 LoggedException.ThrowException<InvalidDataException>(string.Format(Resources.ConfigurationFile_ConfigurationFile_InvalidConfigFile, fileName), typeof(InvalidDataException));
             }
         }

@@ -8,7 +8,7 @@ namespace Belbedex.IperVoice.Dal
     {
         private const long ERROR = -1;
         /// <summary>
-        /// The header is one descriptor byte followed by a 4-byte length.
+        /// The header is one descriptor byte, a 4-byte length and 11 bytes of padding.
         /// </summary>
         private const int SECTION_HEADER_LENGTH = 16;
 

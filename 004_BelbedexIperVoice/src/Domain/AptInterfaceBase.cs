@@ -239,6 +239,10 @@ namespace Belbedex.IperVoice.Domain
                             // A door phone count of zero gives the apartment an empty list.
                             apartmentList[i].DoorPhoneList = doorPhoneList;
                         }
+                        else
+                        {
+                            break;
+                        }
                     }
                     else
                     {
@@ -279,12 +283,12 @@ namespace Belbedex.IperVoice.Domain
 
                         isParsed = true; //Ok, false if we find a invalid intercom
                         // An apartment with no intercoms still carries
-                        // Intercom.SupportedDoorPhones empty blocks, and they must be consumed
+                        // Apartment.SupportedIntercoms empty blocks, and they must be consumed
                         // before the next apartment's descriptor.
                         if (intercomCount == 0)
                         {
                             //3) Skip empty door phones
-                            isParsed = SkipEmptyDoorPhoneIntFromFile(Intercom.SupportedDoorPhones, cfgFile);
+                            isParsed = SkipEmptyDoorPhoneIntFromFile(Apartment.SupportedIntercoms, cfgFile);
                         }
                         else
                         {

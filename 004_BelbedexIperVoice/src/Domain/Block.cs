@@ -54,11 +54,7 @@ namespace Belbedex.IperVoice.Domain
 
         #region public methods
 
-        /// <summary>
-        /// This does not override object.ToString, so it is used only when called through a
-        /// Block-typed reference.
-        /// </summary>
-        public string ToString()
+        public override string ToString()
         {
             return this.Name;
         }
@@ -117,9 +113,7 @@ namespace Belbedex.IperVoice.Domain
                 }
                 else
                 {
-                    // This branch reports the site resource message, not the block one, although
-                    // it runs on a bad block header.
-                    LoggedException.ThrowException<InvalidDataException>(Properties.Resources.Site_Invalid_SiteData, typeof(InvalidDataException));
+                    LoggedException.ThrowException<InvalidDataException>(Properties.Resources.Block_Invalid_BlockData, typeof(InvalidDataException));
                 }
             }
             catch (InvalidDataException)

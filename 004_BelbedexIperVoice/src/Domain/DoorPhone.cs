@@ -36,7 +36,7 @@ namespace Belbedex.IperVoice.Domain
 
         #region public methods
 
-        public string ToString()
+        public override string ToString()
         {
             return this.Name;
         }

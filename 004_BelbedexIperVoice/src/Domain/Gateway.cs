@@ -12,12 +12,8 @@ namespace Belbedex.IperVoice.Domain
     [CLSCompliant(false)]
     public class Gateway : IperVoiceObjectBase
     {
-        /// <summary>
-        /// Passes ObjectType.Apartment to the base, not a gateway type, so that is the type this
-        /// object carries.
-        /// </summary>
         public Gateway(IperVoiceObject parentEntity, ItemAddress address, ConfigurationFile cfgFile)
-            : base(parentEntity, address, cfgFile, ObjectType.Apartment)
+            : base(parentEntity, address, cfgFile, ObjectType.Gateway)
         {
         }
 
@@ -27,7 +23,7 @@ namespace Belbedex.IperVoice.Domain
 
         #region public methods
 
-        public string ToString()
+        public override string ToString()
         {
             return this.Name;
         }

@@ -45,7 +45,7 @@ namespace Belbedex.IperVoice.Domain
 
         #region public methods
 
-        public string ToString()
+        public override string ToString()
         {
             return this.Name;
         }

@@ -51,10 +51,7 @@ namespace Belbedex.IperVoice.Domain
 
         #region public methods
 
-        /// <summary>
-        /// Hides rather than overrides object.ToString.
-        /// </summary>
-        public string ToString()
+        public override string ToString()
         {
             return this.Name;
         }

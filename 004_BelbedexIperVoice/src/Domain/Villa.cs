@@ -24,7 +24,7 @@ namespace Belbedex.IperVoice.Domain
 
         #region public methods
 
-        public string ToString()
+        public override string ToString()
         {
             return this.Name;
         }
