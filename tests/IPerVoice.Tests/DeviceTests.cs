@@ -48,6 +48,12 @@ namespace IPerVoice.Tests
             Assert.Equal(DeviceTypeCode.Intercom, type);
             Assert.Equal(ProtocolResult.Success, provider.DeviceCheck(DeviceTypeCode.Intercom));
             Assert.Equal(ProtocolResult.DeviceTypeNotMatched, provider.DeviceCheck(DeviceTypeCode.Decoder));
+
+            // A second read into the same intercom replaces the door phones of the first.
+            var intercom = new IntercomBo();
+            for (var pass = 0; pass < 2; pass++)
+                Assert.Equal(ProtocolResult.Success, new DeviceConfigurator(provider).ReadDeviceData(intercom));
+            Assert.Equal(4, intercom.DoorPhoneList.Count);
         }
 
         [Fact]
@@ -66,8 +72,10 @@ namespace IPerVoice.Tests
             Assert.Equal("0001", Ascii(settings.Skip(13).ToArray()));
             Assert.Equal("0312", Ascii(Units.Decoder.Records[0].Skip(2).Take(4).ToArray()));
 
+            // A second read into the same decoder replaces the apartments of the first.
             var read = new DecoderBo();
-            Assert.Equal(ProtocolResult.Success, configurator.ReadDeviceData(read));
+            for (var pass = 0; pass < 2; pass++)
+                Assert.Equal(ProtocolResult.Success, configurator.ReadDeviceData(read));
             Assert.Equal(new object[] { 1, "001", 30, 120 }, new object[] { read.Id, read.Uri, read.TimerT1, read.TimerT2 });
             Assert.Equal(new[] { "0312", "0105", "\0\0\0\0", "\0\0\0\0" }, read.ApartmentList.Select(a => Ascii(a.Code)));
             Assert.Equal(new byte[] { 3, 0, 0, 0 }, read.ApartmentList.Select(a => a.MasterAlarm));
@@ -97,6 +105,9 @@ namespace IPerVoice.Tests
             Assert.Equal(ProtocolResult.Unknown, configurator.WriteDeviceData(new ApartmentBo()));
             Assert.False(provider.IsConnected);
 
+            // A lift with no code is not reported written.
+            Assert.Equal(ProtocolResult.InvalidData, new DeviceConfigurator(Units.ConnectTo("IPerVoice Lift")).WriteDeviceData(new LiftBo()));
+
             provider = Units.ConnectTo("IPerVoice Decoder");
             Units.Decoder.Stop();
             try
@@ -107,7 +118,8 @@ namespace IPerVoice.Tests
                 foreach (var fault in new[]
                 {
                     Tuple.Create(UnitSimulator.Frame(DeviceOpCode.NackReply), ProtocolResult.NakReceived),
-                    Tuple.Create(new byte[] { 0xF2, 84, 0x19, 1, 0x30, 0x30, 0xF3 }, ProtocolResult.ChecksumFail)
+                    Tuple.Create(new byte[] { 0xF2, 84, 0x19, 1, 0x30, 0x30, 0xF3 }, ProtocolResult.ChecksumFail),
+                    Tuple.Create(UnitSimulator.Frame(DeviceOpCode.LoadRecordRequest, 1), ProtocolResult.InvalidData)
                 })
                 {
                     using (var unit = new FaultyUnit(47101, fault.Item1))
@@ -117,6 +129,14 @@ namespace IPerVoice.Tests
                         Assert.Equal(fault.Item2, provider.GetDeviceType(out type));
                         Assert.Equal(3, unit.FramesReceived);
                     }
+                }
+
+                // A reply of the longest frame, 41 bytes, is read whole.
+                using (new FaultyUnit(47101, UnitSimulator.Frame(DeviceOpCode.DevTypeCodeReply, new byte[] { 1 }.Concat(new byte[34]).ToArray())))
+                {
+                    DeviceTypeCode type;
+                    Assert.Equal(ProtocolResult.Success, Units.ConnectTo("IPerVoice Decoder").GetDeviceType(out type));
+                    Assert.Equal(DeviceTypeCode.Decoder, type);
                 }
             }
             finally

@@ -289,6 +289,7 @@ namespace Belbedex.IperVoice.Bluetooth
 					catch (Exception ex)
 					{
 						Logger.LogProvider.WriteExceptionLog(ex);
+						result = ProtocolResult.InvalidData;
 					}
 				}
 			}
@@ -335,6 +336,7 @@ namespace Belbedex.IperVoice.Bluetooth
 					catch (Exception ex)
 					{
 						Logger.LogProvider.WriteExceptionLog(ex);
+						result = ProtocolResult.InvalidData;
 					}
 				}
 			}
@@ -384,6 +386,7 @@ namespace Belbedex.IperVoice.Bluetooth
 				else
 				{
 					DecoderData decoderData = (DecoderData) deviceData;
+					decoderData.ApartmentDataList.Clear();
 					PacketData packetData = receivedFrame.PacketList[4];
 					// Settings bytes 2 to 11 are hex digits in ASCII. Subtracting 7 from letters
 					// puts 'A'..'F' at 58..63, so "&15" and "-48" both give 10..15. 'C' (67)
@@ -471,6 +474,7 @@ namespace Belbedex.IperVoice.Bluetooth
 				else
 				{
 					IntercomData intercomData = (IntercomData) deviceData;
+					intercomData.DoorPhoneList.Clear();
 					PacketData packetData = receivedFrame.PacketList[4];
 					for (int index = 2; index < 12; ++index)
 					{
@@ -580,6 +584,7 @@ namespace Belbedex.IperVoice.Bluetooth
 						catch (Exception ex)
 						{
 							Logger.LogProvider.WriteExceptionLog(ex);
+							result = ProtocolResult.InvalidData;
 						}
 					}
 				}
@@ -783,6 +788,7 @@ namespace Belbedex.IperVoice.Bluetooth
 						catch (Exception ex)
 						{
 							Logger.LogProvider.WriteExceptionLog(ex);
+							result = ProtocolResult.InvalidData;
 						}
 
 						if (result == ProtocolResult.Success)
@@ -829,6 +835,7 @@ namespace Belbedex.IperVoice.Bluetooth
 							Resources.Tracing_MethodTrace_Format, GetType().Name, MethodBase.GetCurrentMethod().Name,
 							string.Format(Resources.Tracing_ProtocolOpCode_Format,
 								sendFrameData.PacketList[index1].ExpectedOpCode, packetData.OpCode)));
+						result = ProtocolResult.InvalidData;
 					}
 					else if (result == ProtocolResult.NakReceived || result == ProtocolResult.ChecksumFail)
 					{
@@ -874,11 +881,11 @@ namespace Belbedex.IperVoice.Bluetooth
 					byte[] buffer = ReceiveData(num);
 					for (int index2 = 0; index2 < num; ++index2)
 					{
-						numArray[index++] = buffer[index2];
 						// The buffer holds at most 41 bytes and writing wraps to the start past
 						// that.
 						if (index > 40)
 							index = 0;
+						numArray[index++] = buffer[index2];
 					}
 
 					// A frame counts as complete only when the last byte read so far is the end

@@ -78,7 +78,8 @@ namespace Belbedex.IperVoice.Configuration
                 bo.TimerT1 = data.TimerT1;
                 bo.TimerT2 = data.TimerT2;
 
-                // Apartments are appended to the existing list, which is not cleared here.
+                // The apartments the unit holds replace those of the list.
+                bo.ApartmentList.Clear();
                 foreach(ApartmentData ApartmentData in data.ApartmentDataList)
                 {
                     // MasterAlarm packs two flags: 2 for master door phone, 1 for alarm interface,
@@ -148,6 +149,7 @@ namespace Belbedex.IperVoice.Configuration
                 bo.TimerT1 = data.TimerT1;
                 bo.TimerT2 = data.TimerT2;
 
+                bo.DoorPhoneList.Clear();
                 foreach(DoorPhoneIntData DoorPhoneData in data.DoorPhoneList)
                 {
                     DoorPhoneIntBo DoorPhoneBo = new DoorPhoneIntBo();
