@@ -9,6 +9,9 @@ namespace ZENLANIX.System
         {
             Type type = value.GetType();
             var memInfo = type.GetMember(value.ToString());
+            // A value that is not a named member, such as a combination of flags, has no attributes.
+            if (memInfo.Length == 0)
+                return null;
             // Inherited attributes are ignored. Only the first match is returned, or null when
             // there is none.
             var attributes = memInfo[0].GetCustomAttributes(typeof(T), false);

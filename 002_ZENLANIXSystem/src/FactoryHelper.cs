@@ -10,12 +10,13 @@ namespace ZENLANIX.System
     public static class FactoryHelper
     {
         private static IWindsorContainer container;
+        private static readonly object containerLock = new object();
 
         private static IWindsorContainer GetWindsorContainer
         {
             // Built on first use from the Windsor configuration in the application's config file,
-            // then kept for the life of the process.
-            get { return container ?? (container = new WindsorContainer(new XmlInterpreter())); }
+            // then kept for the life of the process. The lock lets only one thread build it.
+            get { lock (containerLock) return container ?? (container = new WindsorContainer(new XmlInterpreter())); }
         }
 
         public static T Resolve<T>() where T : class

@@ -26,8 +26,8 @@ namespace ZENLANIX.System.Reflection
                         return titleAttribute.Title;
                 }
                 // If there was no Title attribute, or if the Title attribute was
-                // the empty string, return the executing assembly's file name
-                return Path.GetFileNameWithoutExtension(Assembly.GetExecutingAssembly().CodeBase);
+                // the empty string, return the calling assembly's file name
+                return Path.GetFileNameWithoutExtension(Assembly.GetCallingAssembly().CodeBase);
             }
         }
 
