@@ -132,7 +132,7 @@ namespace IPerVoice.Tests
                 }
 
                 // A reply of the longest frame, 41 bytes, is read whole.
-                using (new FaultyUnit(47101, UnitSimulator.Frame(DeviceOpCode.DevTypeCodeReply, new byte[] { 1 }.Concat(new byte[34]).ToArray())))
+                using (new FaultyUnit(47101, UnitSimulator.Frame(DeviceOpCode.DeviceCheckReply, new byte[] { 1 }.Concat(new byte[34]).ToArray())))
                 {
                     DeviceTypeCode type;
                     Assert.Equal(ProtocolResult.Success, Units.ConnectTo("IPerVoice Decoder").GetDeviceType(out type));

@@ -204,8 +204,8 @@ namespace Belbedex.IperVoice.Bluetooth
 			devTypeCode = DeviceTypeCode.Unknown;
 			var sendFrame = new FrameData();
 			var receiveFrame = new FrameData();
-			sendFrame.AddPacket(new PacketData(DeviceOpCode.DevTypeCodeRequest, new byte[0],
-				DeviceOpCode.DevTypeCodeReply));
+			sendFrame.AddPacket(new PacketData(DeviceOpCode.DeviceCheckRequest, new byte[0],
+				DeviceOpCode.DeviceCheckReply));
 			ProtocolResult result = ExchangeFrameData(sendFrame, receiveFrame);
 			if (result == ProtocolResult.Success)
 			{
@@ -251,8 +251,8 @@ namespace Belbedex.IperVoice.Bluetooth
 			{
 				var sendFrame = new FrameData();
 				var receiveFrame = new FrameData();
-				sendFrame.AddPacket(new PacketData(DeviceOpCode.DataBaseRead,
-					new byte[] {(byte) DeviceTypeCode.Lift.GetHashCode()}, DeviceOpCode.DataBaseWrite));
+				sendFrame.AddPacket(new PacketData(DeviceOpCode.DataBaseRequest,
+					new byte[] {(byte) DeviceTypeCode.Lift.GetHashCode()}, DeviceOpCode.DataBaseTransferStart));
 				result = ExchangeFrameData(sendFrame, receiveFrame);
 				if (result == ProtocolResult.Success)
 				{
@@ -268,7 +268,7 @@ namespace Belbedex.IperVoice.Bluetooth
 						{
 							sendFrame.ClearPackets();
 							receiveFrame.ClearPackets();
-							sendFrame.AddPacket(new PacketData(DeviceOpCode.LoadRecordReply, new byte[0],
+							sendFrame.AddPacket(new PacketData(DeviceOpCode.AckReply, new byte[0],
 								DeviceOpCode.LoadRecordRequest));
 							result = ExchangeFrameData(sendFrame, receiveFrame);
 							if (result == ProtocolResult.Success)
@@ -280,7 +280,7 @@ namespace Belbedex.IperVoice.Bluetooth
 								receiveFrame.ClearPackets();
 								// After the record, one more acknowledgement is needed, answered
 								// by DataBaseTransferEnd.
-								sendFrame.AddPacket(new PacketData(DeviceOpCode.LoadRecordReply, new byte[0],
+								sendFrame.AddPacket(new PacketData(DeviceOpCode.AckReply, new byte[0],
 									DeviceOpCode.DataBaseTransferEnd));
 								result = ExchangeFrameData(sendFrame, receiveFrame);
 							}
@@ -310,8 +310,8 @@ namespace Belbedex.IperVoice.Bluetooth
 				var receiveFrame = new FrameData();
 				// Announces one record. The record below is numbered 0 and carries the two code
 				// bytes.
-				sendFrame.AddPacket(new PacketData(DeviceOpCode.DataBaseWrite,
-					new byte[] {(byte) DeviceTypeCode.Lift.GetHashCode(), 1}, DeviceOpCode.LoadRecordReply));
+				sendFrame.AddPacket(new PacketData(DeviceOpCode.DataBaseTransferStart,
+					new byte[] {(byte) DeviceTypeCode.Lift.GetHashCode(), 1}, DeviceOpCode.AckReply));
 				result = ExchangeFrameData(sendFrame, receiveFrame);
 				if (result == ProtocolResult.Success)
 				{
@@ -323,13 +323,13 @@ namespace Belbedex.IperVoice.Bluetooth
 							new byte[4]
 							{
 								(byte) DeviceTypeCode.Lift.GetHashCode(), 0, liftData.Code[0], liftData.Code[1]
-							}, DeviceOpCode.LoadRecordReply));
+							}, DeviceOpCode.AckReply));
 						result = ExchangeFrameData(sendFrame, receiveFrame);
 						sendFrame.ClearPackets();
 						if (result == ProtocolResult.Success)
 						{
 							sendFrame.AddPacket(new PacketData(DeviceOpCode.DataBaseTransferEnd, new byte[0],
-								DeviceOpCode.LoadRecordReply));
+								DeviceOpCode.AckReply));
 							result = ExchangeFrameData(sendFrame, receiveFrame);
 						}
 					}
@@ -524,9 +524,9 @@ namespace Belbedex.IperVoice.Bluetooth
 		}
 
 		/// <summary>
-		/// The PC sends DataBaseRead and the unit answers DataBaseWrite with the record count in
-		/// payload byte 1. Each record then comes back as a LoadRecordRequest in answer to a
-		/// LoadRecordReply. This mirrors the write direction.
+		/// The PC sends DataBaseRequest and the unit answers DataBaseTransferStart with the record
+		/// count in payload byte 1. Each record then comes back as a LoadRecordRequest in answer to
+		/// an AckReply. This mirrors the write direction.
 		/// </summary>
 		protected ProtocolResult internalReadDevice<T>(T deviceData, DeviceTypeCode deviceType, DecodeDeviceDataPacketsDelegate decodeDelegate) where T : AbstractDeviceData
 		{
@@ -541,8 +541,8 @@ namespace Belbedex.IperVoice.Bluetooth
 				{
 					var sendFrame = new FrameData();
 					var receiveFrame = new FrameData();
-					sendFrame.AddPacket(new PacketData(DeviceOpCode.DataBaseRead, new byte[1]
-						{(byte) deviceType.GetHashCode()}, DeviceOpCode.DataBaseWrite));
+					sendFrame.AddPacket(new PacketData(DeviceOpCode.DataBaseRequest, new byte[1]
+						{(byte) deviceType.GetHashCode()}, DeviceOpCode.DataBaseTransferStart));
 					result = ExchangeFrameData(sendFrame, receiveFrame);
 					if (result == ProtocolResult.Success)
 					{
@@ -561,7 +561,7 @@ namespace Belbedex.IperVoice.Bluetooth
 								for (int index = 0; index < num1; ++index)
 								{
 									sendFrame.ClearPackets();
-									sendFrame.AddPacket(new PacketData(DeviceOpCode.LoadRecordReply, new byte[0],
+									sendFrame.AddPacket(new PacketData(DeviceOpCode.AckReply, new byte[0],
 										index < num1 ? DeviceOpCode.LoadRecordRequest : DeviceOpCode.DataBaseTransferEnd));
 									result = ExchangeFrameData(sendFrame, receiveFrame);
 									if (result != ProtocolResult.Success)
@@ -606,12 +606,12 @@ namespace Belbedex.IperVoice.Bluetooth
 				DecoderData decoderData = (DecoderData) deviceData;
 				// Announces five records (four apartments and one settings record), matching the
 				// count the read side checks.
-				sentFrame.AddPacket(new PacketData(DeviceOpCode.DataBaseWrite,
+				sentFrame.AddPacket(new PacketData(DeviceOpCode.DataBaseTransferStart,
 					new byte[2]
 					{
 						(byte) DeviceTypeCode.Decoder.GetHashCode(),
 						5
-					}, DeviceOpCode.LoadRecordReply));
+					}, DeviceOpCode.AckReply));
 				for (int index1 = 0; index1 < 4; ++index1)
 				{
 					byte[] payload;
@@ -645,7 +645,7 @@ namespace Belbedex.IperVoice.Bluetooth
 							.Concat(new byte[4]).Concat(new byte[4]).Concat(new byte[4]).ToArray();
 
 					sentFrame.AddPacket(new PacketData(DeviceOpCode.LoadRecordRequest, payload,
-						DeviceOpCode.LoadRecordReply));
+						DeviceOpCode.AckReply));
 				}
 
 				// Timers are sent as four hex digits each, so only their low 16 bits survive. Code
@@ -674,9 +674,9 @@ namespace Belbedex.IperVoice.Bluetooth
 				}
 
 				sentFrame.AddPacket(new PacketData(DeviceOpCode.LoadRecordRequest, payload1,
-					DeviceOpCode.LoadRecordReply));
+					DeviceOpCode.AckReply));
 				sentFrame.AddPacket(new PacketData(DeviceOpCode.DataBaseTransferEnd, new byte[0],
-					DeviceOpCode.LoadRecordReply));
+					DeviceOpCode.AckReply));
 				result = ProtocolResult.Success;
 			}
 			catch (Exception ex)
@@ -698,12 +698,12 @@ namespace Belbedex.IperVoice.Bluetooth
 			try
 			{
 				IntercomData intercomData = (IntercomData) deviceData;
-				sentFrame.AddPacket(new PacketData(DeviceOpCode.DataBaseWrite,
+				sentFrame.AddPacket(new PacketData(DeviceOpCode.DataBaseTransferStart,
 					new byte[2]
 					{
 						(byte) DeviceTypeCode.Intercom.GetHashCode(),
 						5
-					}, DeviceOpCode.LoadRecordReply));
+					}, DeviceOpCode.AckReply));
 				for (int index = 0; index < 4; ++index)
 				{
 					byte[] payload;
@@ -726,7 +726,7 @@ namespace Belbedex.IperVoice.Bluetooth
 						};
 
 					sentFrame.AddPacket(new PacketData(DeviceOpCode.LoadRecordRequest, payload,
-						DeviceOpCode.LoadRecordReply));
+						DeviceOpCode.AckReply));
 				}
 
 				// Bytes 2 and 3 are raw 0..3, not characters. The +7 step below leaves them
@@ -747,9 +747,9 @@ namespace Belbedex.IperVoice.Bluetooth
 				}
 
 				sentFrame.AddPacket(new PacketData(DeviceOpCode.LoadRecordRequest, payload1,
-					DeviceOpCode.LoadRecordReply));
+					DeviceOpCode.AckReply));
 				sentFrame.AddPacket(new PacketData(DeviceOpCode.DataBaseTransferEnd, new byte[0],
-					DeviceOpCode.LoadRecordReply));
+					DeviceOpCode.AckReply));
 				result = ProtocolResult.Success;
 			}
 			catch (Exception ex)

@@ -22,13 +22,6 @@ namespace Belbedex.IperVoice.Data
 
         LoadRecordRequest = 0x11,            // trasferimento record
         AckReply = 0x17,                     // risposta 
-        NackReply = 0x18,
-
-        // Names BluetoothProvider uses for the same opcodes
-        DevTypeCodeRequest = DeviceCheckRequest,
-        DevTypeCodeReply = DeviceCheckReply,
-        DataBaseRead = DataBaseRequest,
-        DataBaseWrite = DataBaseTransferStart,
-        LoadRecordReply = AckReply
+        NackReply = 0x18
     }
 }
