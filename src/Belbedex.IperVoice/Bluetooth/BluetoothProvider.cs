@@ -40,15 +40,15 @@ namespace Belbedex.IperVoice.Bluetooth
 		public IList<AbstractProviderInfo> GetAvailableProviders()
 		{
 			ConfigurationProperties property = new ConfigurationProperties();
-			uint iClassFilter = property.ClassOfDeviceFilter;
-			string iDeviceNameFilter = property.DeviceNameFilter;
+			uint classOfDeviceFilter = property.ClassOfDeviceFilter;
+			string deviceNameFilter = property.DeviceNameFilter;
 			BluetoothClient cnnClient = GetClient();
 			// Up to 10 devices, including authenticated and unknown ones but not remembered ones.
 			BluetoothDeviceInfo[] deviceInfoArray = cnnClient.DiscoverDevices(10, true, false, true);
 			// A device is kept if its class of device equals the filter or its name contains the
 			// name filter. Each call creates new Guids, so ids from an earlier discovery no longer
 			// resolve in Connect.
-			providerInfoList = deviceInfoArray.Where(deviceInfo => deviceInfo.ClassOfDevice.Value == iClassFilter || deviceInfo.DeviceName.Contains(iDeviceNameFilter))
+			providerInfoList = deviceInfoArray.Where(deviceInfo => deviceInfo.ClassOfDevice.Value == classOfDeviceFilter || deviceInfo.DeviceName.Contains(deviceNameFilter))
 				.Select(deviceInfo => new ProviderHardwareInfo(Guid.NewGuid(), deviceInfo) as AbstractProviderInfo).ToList();
 			return providerInfoList;
 		}
@@ -252,15 +252,15 @@ namespace Belbedex.IperVoice.Bluetooth
 				var sendFrame = new FrameData();
 				var receiveFrame = new FrameData();
 				sendFrame.AddPacket(new PacketData(DeviceOpCode.DataBaseRequest,
-					new byte[] {(byte) DeviceTypeCode.Lift.GetHashCode()}, DeviceOpCode.DataBaseTransferStart));
+					new byte[] {(byte) DeviceTypeCode.Lift}, DeviceOpCode.DataBaseTransferStart));
 				result = ExchangeFrameData(sendFrame, receiveFrame);
 				if (result == ProtocolResult.Success)
 				{
 					try
 					{
 						// A lift unit must announce exactly one record.
-						int num = receiveFrame.PacketList[0].Payload[1];
-						if (num != 1)
+						int recordCount = receiveFrame.PacketList[0].Payload[1];
+						if (recordCount != Globals.LIFT_PACKET_RECORDS_COUNT)
 						{
 							result = ProtocolResult.InvalidData;
 						}
@@ -311,7 +311,7 @@ namespace Belbedex.IperVoice.Bluetooth
 				// Announces one record. The record below is numbered 0 and carries the two code
 				// bytes.
 				sendFrame.AddPacket(new PacketData(DeviceOpCode.DataBaseTransferStart,
-					new byte[] {(byte) DeviceTypeCode.Lift.GetHashCode(), 1}, DeviceOpCode.AckReply));
+					new byte[] {(byte) DeviceTypeCode.Lift, 1}, DeviceOpCode.AckReply));
 				result = ExchangeFrameData(sendFrame, receiveFrame);
 				if (result == ProtocolResult.Success)
 				{
@@ -322,7 +322,7 @@ namespace Belbedex.IperVoice.Bluetooth
 						sendFrame.AddPacket(new PacketData(DeviceOpCode.LoadRecordRequest,
 							new byte[4]
 							{
-								(byte) DeviceTypeCode.Lift.GetHashCode(), 0, liftData.Code[0], liftData.Code[1]
+								(byte) DeviceTypeCode.Lift, 0, liftData.Code[0], liftData.Code[1]
 							}, DeviceOpCode.AckReply));
 						result = ExchangeFrameData(sendFrame, receiveFrame);
 						sendFrame.ClearPackets();
@@ -375,12 +375,12 @@ namespace Belbedex.IperVoice.Bluetooth
 			{
 				// A decoder reply is four apartment records (PacketList 0 to 3) followed by one
 				// settings record (PacketList 4).
-				if (receivedFrame.PacketNumber != 5)
+				if (receivedFrame.PacketNumber != Globals.DECODER_PACKET_RECORDS_COUNT)
 				{
 					Logger.LogProvider.WriteApplicationLog(string.Format(Resources.Tracing_MethodTrace_Format,
 						GetType().Name, MethodBase.GetCurrentMethod().Name,
-						string.Format(Resources.BluetoothProvider_parseDecoderDataPackets_InvalidNumberOfRecords, 5,
-							receivedFrame.PacketNumber)));
+						string.Format(Resources.BluetoothProvider_parseDecoderDataPackets_InvalidNumberOfRecords,
+							Globals.DECODER_PACKET_RECORDS_COUNT, receivedFrame.PacketNumber)));
 					result = ProtocolResult.InvalidData;
 				}
 				else
@@ -400,29 +400,29 @@ namespace Belbedex.IperVoice.Bluetooth
 					// Two hex digits form the flag byte: for apartment i, bit 2i is the alarm
 					// interface and bit 2i+1 the master door phone. Apartment 2 uses 0x10 and
 					// 0x20.
-					byte num2 = (byte) (((int) packetData.Payload[2] & 15) << 4 | (int) packetData.Payload[3] & 15);
-					for (int index1 = 0; index1 < 4; ++index1)
+					byte flags = (byte) ((packetData.Payload[2] & 15) << 4 | packetData.Payload[3] & 15);
+					for (int apartmentIndex = 0; apartmentIndex < 4; ++apartmentIndex)
 					{
 						var apartmentData = new ApartmentData();
-						PacketData packet = receivedFrame.PacketList[index1];
+						PacketData packet = receivedFrame.PacketList[apartmentIndex];
 						// Each apartment record holds a 4-byte code at payload 2..5 and seven
 						// 4-byte call buttons at 6..33.
 						apartmentData.Code = new byte[4]
 						{
 							packet.Payload[2], packet.Payload[3], packet.Payload[4], packet.Payload[5]
 						};
-						apartmentData.CallButtonList = new List<byte[]>(7);
-						for (int index2 = 0; index2 < 7; ++index2)
+						apartmentData.CallButtonList = new List<byte[]>(Globals.DECODER_BUTTONS_COUNT);
+						for (int buttonIndex = 0; buttonIndex < Globals.DECODER_BUTTONS_COUNT; ++buttonIndex)
 						{
 							apartmentData.CallButtonList.Add(new byte[4]
 							{
-								packet.Payload[6 + index2 * 4], packet.Payload[6 + index2 * 4 + 1],
-								packet.Payload[6 + index2 * 4 + 2], packet.Payload[6 + index2 * 4 + 3]
+								packet.Payload[6 + buttonIndex * 4], packet.Payload[6 + buttonIndex * 4 + 1],
+								packet.Payload[6 + buttonIndex * 4 + 2], packet.Payload[6 + buttonIndex * 4 + 3]
 							});
 						}
 
-						apartmentData.MasterDoorPhoneAvailable = ((int) num2 & 2 << index1 * 2) != 0;
-						apartmentData.AlarmInterfaceAvailable = ((int) num2 & 1 << index1 * 2) != 0;
+						apartmentData.MasterDoorPhoneAvailable = (flags & 2 << apartmentIndex * 2) != 0;
+						apartmentData.AlarmInterfaceAvailable = (flags & 1 << apartmentIndex * 2) != 0;
 						decoderData.ApartmentDataList.Add(apartmentData);
 					}
 
@@ -435,13 +435,13 @@ namespace Belbedex.IperVoice.Bluetooth
 					decoderData.Code = System.Text.Encoding.UTF8.GetBytes(decoderData.Id.ToString("D3"));
 					// Four hex digits, most significant first. "01F4" gives 0x01F4 = 500.
 					decoderData.TimerT1 =
-						((int) packetData.Payload[4] - 48 << 12) + ((int) packetData.Payload[5] - 48 << 8) +
-						((int) packetData.Payload[6] - 48 << 4) +
-						((int) packetData.Payload[7] - 48);
+						(packetData.Payload[4] - 48 << 12) + (packetData.Payload[5] - 48 << 8) +
+						(packetData.Payload[6] - 48 << 4) +
+						(packetData.Payload[7] - 48);
 					decoderData.TimerT2 =
-						((int) packetData.Payload[8] - 48 << 12) + ((int) packetData.Payload[9] - 48 << 8) +
-						((int) packetData.Payload[10] - 48 << 4) +
-						((int) packetData.Payload[11] - 48);
+						(packetData.Payload[8] - 48 << 12) + (packetData.Payload[9] - 48 << 8) +
+						(packetData.Payload[10] - 48 << 4) +
+						(packetData.Payload[11] - 48);
 					result = ProtocolResult.Success;
 				}
 			}
@@ -463,12 +463,12 @@ namespace Belbedex.IperVoice.Bluetooth
 			ProtocolResult result;
 			try
 			{
-				if (receivedFrame.PacketNumber != 5)
+				if (receivedFrame.PacketNumber != Globals.INTERCOM_PACKET_RECORDS_COUNT)
 				{
 					Logger.LogProvider.WriteApplicationLog(string.Format(Resources.Tracing_MethodTrace_Format,
 						GetType().Name, MethodBase.GetCurrentMethod().Name,
-						string.Format(Resources.BluetoothProvider_parseDecoderDataPackets_InvalidNumberOfRecords, 5,
-							receivedFrame.PacketNumber)));
+						string.Format(Resources.BluetoothProvider_parseDecoderDataPackets_InvalidNumberOfRecords,
+							Globals.INTERCOM_PACKET_RECORDS_COUNT, receivedFrame.PacketNumber)));
 					result = ProtocolResult.InvalidData;
 				}
 				else
@@ -482,16 +482,16 @@ namespace Belbedex.IperVoice.Bluetooth
 							packetData.Payload[index] -= 7;
 					}
 
-					for (int index1 = 0; index1 < 4; ++index1)
+					for (int doorPhoneIndex = 0; doorPhoneIndex < 4; ++doorPhoneIndex)
 					{
 						var doorPhoneData = new DoorPhoneIntData();
-						PacketData packet = receivedFrame.PacketList[index1];
+						PacketData packet = receivedFrame.PacketList[doorPhoneIndex];
 						// Intercom door-phone records carry seven one-byte call buttons at payload
 						// 2..8.
-						doorPhoneData.CallButtonList = new List<byte>(7);
-						for (int index2 = 0; index2 < 7; ++index2)
+						doorPhoneData.CallButtonList = new List<byte>(Globals.INTERCOM_BUTTONS_COUNT);
+						for (int buttonIndex = 0; buttonIndex < Globals.INTERCOM_BUTTONS_COUNT; ++buttonIndex)
 						{
-							doorPhoneData.CallButtonList.Add(packet.Payload[2 + index2]);
+							doorPhoneData.CallButtonList.Add(packet.Payload[2 + buttonIndex]);
 						}
 
 						intercomData.DoorPhoneList.Add(doorPhoneData);
@@ -499,16 +499,16 @@ namespace Belbedex.IperVoice.Bluetooth
 
 					// Only the low two bits are kept, so both values range 0 to 3, as the encoder
 					// writes them.
-					intercomData.ApartmentId = (byte) ((int) packetData.Payload[2] & 3);
-					intercomData.Id = (byte) ((int) packetData.Payload[3] & 3);
+					intercomData.ApartmentId = (byte) (packetData.Payload[2] & 3);
+					intercomData.Id = (byte) (packetData.Payload[3] & 3);
 					intercomData.TimerT1 =
-						((int) packetData.Payload[4] - 48 << 12) + ((int) packetData.Payload[5] - 48 << 8) +
-						((int) packetData.Payload[6] - 48 << 4) +
-						((int) packetData.Payload[7] - 48);
+						(packetData.Payload[4] - 48 << 12) + (packetData.Payload[5] - 48 << 8) +
+						(packetData.Payload[6] - 48 << 4) +
+						(packetData.Payload[7] - 48);
 					intercomData.TimerT2 =
-						((int) packetData.Payload[8] - 48 << 12) + ((int) packetData.Payload[9] - 48 << 8) +
-						((int) packetData.Payload[10] - 48 << 4) +
-						((int) packetData.Payload[11] - 48);
+						(packetData.Payload[8] - 48 << 12) + (packetData.Payload[9] - 48 << 8) +
+						(packetData.Payload[10] - 48 << 4) +
+						(packetData.Payload[11] - 48);
 					result = ProtocolResult.Success;
 				}
 			}
@@ -537,19 +537,19 @@ namespace Belbedex.IperVoice.Bluetooth
 			{
 				// The whole read, count included, is repeated up to three times. Only a successful
 				// decode stops it early.
-				for (int num = 0; num < 3; ++num)
+				for (int attempt = 0; attempt < Globals.PROTOCOL_MAX_RETRY; ++attempt)
 				{
 					var sendFrame = new FrameData();
 					var receiveFrame = new FrameData();
 					sendFrame.AddPacket(new PacketData(DeviceOpCode.DataBaseRequest, new byte[1]
-						{(byte) deviceType.GetHashCode()}, DeviceOpCode.DataBaseTransferStart));
+						{(byte) deviceType}, DeviceOpCode.DataBaseTransferStart));
 					result = ExchangeFrameData(sendFrame, receiveFrame);
 					if (result == ProtocolResult.Success)
 					{
 						try
 						{
-							int num1 = receiveFrame.PacketList[0].Payload[1];
-							if (num1 < 1)
+							int recordCount = receiveFrame.PacketList[0].Payload[1];
+							if (recordCount < 1)
 							{
 								result = ProtocolResult.InvalidData;
 							}
@@ -558,18 +558,18 @@ namespace Belbedex.IperVoice.Bluetooth
 								// receiveFrame is cleared once before the loop, not per record, so
 								// it gathers all records. The count check below depends on that.
 								receiveFrame.ClearPackets();
-								for (int index = 0; index < num1; ++index)
+								for (int index = 0; index < recordCount; ++index)
 								{
 									sendFrame.ClearPackets();
 									sendFrame.AddPacket(new PacketData(DeviceOpCode.AckReply, new byte[0],
-										index < num1 ? DeviceOpCode.LoadRecordRequest : DeviceOpCode.DataBaseTransferEnd));
+										index < recordCount ? DeviceOpCode.LoadRecordRequest : DeviceOpCode.DataBaseTransferEnd));
 									result = ExchangeFrameData(sendFrame, receiveFrame);
 									if (result != ProtocolResult.Success)
 										break;
 								}
 
 								// Decoding starts only if every announced record arrived.
-								if (result == ProtocolResult.Success && receiveFrame.PacketNumber == num1)
+								if (result == ProtocolResult.Success && receiveFrame.PacketNumber == recordCount)
 								{
 									result = decodeDelegate.Invoke(deviceData, receiveFrame);
 									if (result == ProtocolResult.Success)
@@ -577,7 +577,7 @@ namespace Belbedex.IperVoice.Bluetooth
 									Logger.LogProvider.WriteApplicationLog(string.Format(
 										Resources.Tracing_MethodTrace_Format, GetType().Name,
 										MethodBase.GetCurrentMethod().Name,
-										string.Format(Resources.Tracing_ProtocolResult_Format, result, num)));
+										string.Format(Resources.Tracing_ProtocolResult_Format, result, attempt)));
 								}
 							}
 						}
@@ -602,42 +602,42 @@ namespace Belbedex.IperVoice.Bluetooth
 			ProtocolResult result;
 			try
 			{
-				byte num = 0;
+				byte flags = 0;
 				DecoderData decoderData = (DecoderData) deviceData;
 				// Announces five records (four apartments and one settings record), matching the
 				// count the read side checks.
 				sentFrame.AddPacket(new PacketData(DeviceOpCode.DataBaseTransferStart,
 					new byte[2]
 					{
-						(byte) DeviceTypeCode.Decoder.GetHashCode(),
-						5
+						(byte) DeviceTypeCode.Decoder,
+						Globals.DECODER_PACKET_RECORDS_COUNT
 					}, DeviceOpCode.AckReply));
-				for (int index1 = 0; index1 < 4; ++index1)
+				for (int apartmentIndex = 0; apartmentIndex < 4; ++apartmentIndex)
 				{
 					byte[] payload;
 					// Records are numbered 4 down to 1 in payload byte 1; the settings record is
 					// 0. Missing apartments are sent as zero code and seven zero buttons, so the
 					// unit always gets four 34-byte records.
-					if (index1 < decoderData.ApartmentDataList.Count)
+					if (apartmentIndex < decoderData.ApartmentDataList.Count)
 					{
-						ApartmentData apartmentData = decoderData.ApartmentDataList[index1];
+						ApartmentData apartmentData = decoderData.ApartmentDataList[apartmentIndex];
 						payload = new byte[6]
 						{
-							(byte) DeviceTypeCode.Decoder.GetHashCode(), (byte) (4 - index1), apartmentData.Code[0],
+							(byte) DeviceTypeCode.Decoder, (byte) (4 - apartmentIndex), apartmentData.Code[0],
 							apartmentData.Code[1], apartmentData.Code[2], apartmentData.Code[3]
 						};
 						// Call buttons are appended as they are. The read side expects exactly
 						// seven of four bytes each.
-						for (int index2 = 0; index2 < apartmentData.CallButtonList.Count; ++index2)
-							payload = payload.Concat(apartmentData.CallButtonList[index2]).ToArray();
-						num |= (byte) ((apartmentData.MasterDoorPhoneAvailable ? 2 : 0) << index1 * 2);
-						num |= (byte) ((apartmentData.AlarmInterfaceAvailable ? 1 : 0) << index1 * 2);
+						for (int buttonIndex = 0; buttonIndex < apartmentData.CallButtonList.Count; ++buttonIndex)
+							payload = payload.Concat(apartmentData.CallButtonList[buttonIndex]).ToArray();
+						flags |= (byte) ((apartmentData.MasterDoorPhoneAvailable ? 2 : 0) << apartmentIndex * 2);
+						flags |= (byte) ((apartmentData.AlarmInterfaceAvailable ? 1 : 0) << apartmentIndex * 2);
 					}
 					else
 						payload = new byte[6]
 						{
-							(byte) DeviceTypeCode.Decoder.GetHashCode(),
-							(byte) (4 - index1),
+							(byte) DeviceTypeCode.Decoder,
+							(byte) (4 - apartmentIndex),
 							0, 0,
 							0, 0
 						}
@@ -650,10 +650,10 @@ namespace Belbedex.IperVoice.Bluetooth
 
 				// Timers are sent as four hex digits each, so only their low 16 bits survive. Code
 				// must hold at least four bytes, otherwise the result is InvalidData.
-				byte[] payload1 = new byte[13]
+				byte[] settingsPayload = new byte[13]
 				{
-					(byte) DeviceTypeCode.Decoder.GetHashCode(), 0,
-					(byte) ((num >> 4 & 15) + 48), (byte) ((num & 15) + 48),
+					(byte) DeviceTypeCode.Decoder, 0,
+					(byte) ((flags >> 4 & 15) + 48), (byte) ((flags & 15) + 48),
 					(byte) ((decoderData.TimerT1 >> 12 & 15) + 48),
 					(byte) ((decoderData.TimerT1 >> 8 & 15) + 48),
 					(byte) ((decoderData.TimerT1 >> 4 & 15) + 48), (byte) ((decoderData.TimerT1 & 15) + 48),
@@ -669,11 +669,11 @@ namespace Belbedex.IperVoice.Bluetooth
 				// undo this.
 				for (int index = 2; index < 12; ++index)
 				{
-					if (payload1[index] > 57)
-						payload1[index] += 7;
+					if (settingsPayload[index] > 57)
+						settingsPayload[index] += 7;
 				}
 
-				sentFrame.AddPacket(new PacketData(DeviceOpCode.LoadRecordRequest, payload1,
+				sentFrame.AddPacket(new PacketData(DeviceOpCode.LoadRecordRequest, settingsPayload,
 					DeviceOpCode.AckReply));
 				sentFrame.AddPacket(new PacketData(DeviceOpCode.DataBaseTransferEnd, new byte[0],
 					DeviceOpCode.AckReply));
@@ -701,8 +701,8 @@ namespace Belbedex.IperVoice.Bluetooth
 				sentFrame.AddPacket(new PacketData(DeviceOpCode.DataBaseTransferStart,
 					new byte[2]
 					{
-						(byte) DeviceTypeCode.Intercom.GetHashCode(),
-						5
+						(byte) DeviceTypeCode.Intercom,
+						Globals.INTERCOM_PACKET_RECORDS_COUNT
 					}, DeviceOpCode.AckReply));
 				for (int index = 0; index < 4; ++index)
 				{
@@ -712,14 +712,14 @@ namespace Belbedex.IperVoice.Bluetooth
 						DoorPhoneIntData doorPhone = intercomData.DoorPhoneList[index];
 						payload = new byte[2]
 						{
-							(byte) DeviceTypeCode.Intercom.GetHashCode(),
+							(byte) DeviceTypeCode.Intercom,
 							(byte) (4 - index)
 						}.Concat(doorPhone.CallButtonList).ToArray();
 					}
 					else
 						payload = new byte[9]
 						{
-							(byte) DeviceTypeCode.Intercom.GetHashCode(),
+							(byte) DeviceTypeCode.Intercom,
 							(byte) (4 - index),
 							0,
 							0, 0, 0, 0, 0, 0
@@ -731,9 +731,9 @@ namespace Belbedex.IperVoice.Bluetooth
 
 				// Bytes 2 and 3 are raw 0..3, not characters. The +7 step below leaves them
 				// unchanged since they stay below 58.
-				byte[] payload1 = new byte[12]
+				byte[] settingsPayload = new byte[12]
 				{
-					(byte) DeviceTypeCode.Intercom.GetHashCode(), 0, (byte) (intercomData.ApartmentId & 3),
+					(byte) DeviceTypeCode.Intercom, 0, (byte) (intercomData.ApartmentId & 3),
 					(byte) (intercomData.Id & 3), (byte) ((intercomData.TimerT1 >> 12 & 15) + 48),
 					(byte) ((intercomData.TimerT1 >> 8 & 15) + 48), (byte) ((intercomData.TimerT1 >> 4 & 15) + 48),
 					(byte) ((intercomData.TimerT1 & 15) + 48), (byte) ((intercomData.TimerT2 >> 12 & 15) + 48),
@@ -742,11 +742,11 @@ namespace Belbedex.IperVoice.Bluetooth
 				};
 				for (int index = 2; index < 12; ++index)
 				{
-					if (payload1[index] > 57)
-						payload1[index] += 7;
+					if (settingsPayload[index] > 57)
+						settingsPayload[index] += 7;
 				}
 
-				sentFrame.AddPacket(new PacketData(DeviceOpCode.LoadRecordRequest, payload1,
+				sentFrame.AddPacket(new PacketData(DeviceOpCode.LoadRecordRequest, settingsPayload,
 					DeviceOpCode.AckReply));
 				sentFrame.AddPacket(new PacketData(DeviceOpCode.DataBaseTransferEnd, new byte[0],
 					DeviceOpCode.AckReply));
@@ -778,7 +778,7 @@ namespace Belbedex.IperVoice.Bluetooth
 				result = encodeDelegate.Invoke(sendFrame, deviceData);
 				if (result == ProtocolResult.Success)
 				{
-					for (int index = 0; index < 3; ++index)
+					for (int index = 0; index < Globals.PROTOCOL_MAX_RETRY; ++index)
 					{
 						var receiveFrame = new FrameData();
 						try
@@ -810,22 +810,22 @@ namespace Belbedex.IperVoice.Bluetooth
 			// Drains bytes left from an earlier exchange so a late reply is not matched to this
 			// request.
 			ClearReceive();
-			int num = sendFrameData.PacketList.Count;
-			for (int index1 = 0; index1 < num; ++index1)
+			int packetCount = sendFrameData.PacketList.Count;
+			for (int packetIndex = 0; packetIndex < packetCount; ++packetIndex)
 			{
-				byte[] buffer = SetFrame(sendFrameData.PacketList[index1]);
+				byte[] buffer = SetFrame(sendFrameData.PacketList[packetIndex]);
 				// Each packet is sent up to three times. A NAK, bad checksum or timeout causes a
 				// resend.
-				for (int index2 = 0; index2 < 3; ++index2)
+				for (int attempt = 0; attempt < Globals.PROTOCOL_MAX_RETRY; ++attempt)
 				{
 					SendData(buffer);
 					PacketData packetData = null;
-					result = ReceiveFrame(ref packetData, 1000);
+					result = ReceiveFrame(ref packetData, Globals.PROTOCOL_WAIT_ASWER_TIME);
 					if (result == ProtocolResult.Success)
 					{
 						// Only replies with the expected opcode are added, so
 						// receiveFrameData.PacketNumber counts accepted replies only.
-						if (sendFrameData.PacketList[index1].ExpectedOpCode == packetData.OpCode)
+						if (sendFrameData.PacketList[packetIndex].ExpectedOpCode == packetData.OpCode)
 						{
 							receiveFrameData.AddPacket(packetData);
 							break;
@@ -834,21 +834,20 @@ namespace Belbedex.IperVoice.Bluetooth
 						Logger.LogProvider.WriteApplicationLog(string.Format(
 							Resources.Tracing_MethodTrace_Format, GetType().Name, MethodBase.GetCurrentMethod().Name,
 							string.Format(Resources.Tracing_ProtocolOpCode_Format,
-								sendFrameData.PacketList[index1].ExpectedOpCode, packetData.OpCode)));
+								sendFrameData.PacketList[packetIndex].ExpectedOpCode, packetData.OpCode)));
 						result = ProtocolResult.InvalidData;
 					}
 					else if (result == ProtocolResult.NakReceived || result == ProtocolResult.ChecksumFail)
 					{
 						Logger.LogProvider.WriteApplicationLog(string.Format(
 							Resources.Tracing_MethodTrace_Format, GetType().Name, MethodBase.GetCurrentMethod().Name,
-							string.Format(Resources.Tracing_ProtocolResult_Format, result, index2)));
+							string.Format(Resources.Tracing_ProtocolResult_Format, result, attempt)));
 					}
 					else
-
 					{
 						Logger.LogProvider.WriteApplicationLog(string.Format(
 							Resources.Tracing_MethodTrace_Format, GetType().Name, MethodBase.GetCurrentMethod().Name,
-							string.Format(Resources.Tracing_ProtocolResult_Format, result, index2)));
+							string.Format(Resources.Tracing_ProtocolResult_Format, result, attempt)));
 					}
 				}
 
@@ -863,47 +862,47 @@ namespace Belbedex.IperVoice.Bluetooth
 		}
 
 		/// <summary>
-		/// Polls 50 times with 20 ms pauses, so a reply has about one second to end with byte 243.
+		/// Polls 50 times with 20 ms pauses, so a reply has about one second to end with byte 0xF3.
 		/// Without it the result is DeviceLost.
 		/// </summary>
 		protected ProtocolResult ReceiveFrame(ref PacketData packet, int timeout)
 		{
 			ProtocolResult result;
-			byte[] numArray = new byte[41];
+			byte[] frameBuffer = new byte[41];
 			int index = 0;
-			bool flag = false;
-			for (int index1 = 0; index1 < 50; ++index1)
+			bool frameComplete = false;
+			for (int poll = 0; poll < 50; ++poll)
 			{
-				Thread.Sleep(20);
-				int num = GetClient().Client.Available;
-				if (num > 0)
+				Thread.Sleep(Globals.PROTOCOL_RECEIVE_SLEEPTIME);
+				int available = GetClient().Client.Available;
+				if (available > 0)
 				{
-					byte[] buffer = ReceiveData(num);
-					for (int index2 = 0; index2 < num; ++index2)
+					byte[] buffer = ReceiveData(available);
+					for (int i = 0; i < available; ++i)
 					{
 						// The buffer holds at most 41 bytes and writing wraps to the start past
 						// that.
 						if (index > 40)
 							index = 0;
-						numArray[index++] = buffer[index2];
+						frameBuffer[index++] = buffer[i];
 					}
 
 					// A frame counts as complete only when the last byte read so far is the end
-					// byte 243.
-					if (numArray[index - 1] == 243)
+					// byte 0xF3.
+					if (frameBuffer[index - 1] == Globals.PROTOCOL_END_OF_FRAME_TAG)
 					{
-						flag = true;
+						frameComplete = true;
 						break;
 					}
 				}
 			}
 
-			if (flag)
+			if (frameComplete)
 			{
 				// Trimming to the bytes received makes Length the frame length, which GetFrame and
 				// the checksum rely on.
-				Array.Resize(ref numArray, index);
-				result = GetFrame(numArray, ref packet);
+				Array.Resize(ref frameBuffer, index);
+				result = GetFrame(frameBuffer, ref packet);
 			}
 			else
 				result = ProtocolResult.DeviceLost;
@@ -960,10 +959,10 @@ namespace Belbedex.IperVoice.Bluetooth
 
 		protected void ClearReceive()
 		{
-			int num = GetClient().Available;
-			if (num <= 0)
+			int available = GetClient().Available;
+			if (available <= 0)
 				return;
-			ReceiveData(num);
+			ReceiveData(available);
 		}
 
 		/// <summary>
@@ -972,59 +971,60 @@ namespace Belbedex.IperVoice.Bluetooth
 		/// </summary>
 		protected byte ComputeChecksum(byte[] buffer)
 		{
-			byte num = 0;
+			byte checksum = 0;
 			for (int index = 0; index < buffer.Length - 3; ++index)
 			{
-				num ^= buffer[index];
+				checksum ^= buffer[index];
 			}
 
-			return num;
+			return checksum;
 		}
 
 		protected bool ValidateChecksum(byte[] frameBytes)
 		{
-			byte num = ComputeChecksum(frameBytes);
+			byte checksum = ComputeChecksum(frameBytes);
 			// Only the low nibble of each checksum character is used, so it is rebuilt the same
 			// way SetFrame split it.
-			return (byte) (((int) frameBytes[frameBytes.Length - 3] & 15) << 4 |
-			               (int) frameBytes[frameBytes.Length - 2] & 15) == num;
+			return (byte) ((frameBytes[frameBytes.Length - 3] & 15) << 4 |
+			               frameBytes[frameBytes.Length - 2] & 15) == checksum;
 		}
 
 		/// <summary>
-		/// A frame is start byte 242, length byte, opcode, payload, two checksum characters and end
-		/// byte 243, so it is always six bytes longer than the payload. A two-byte payload gives an
+		/// A frame is start byte 0xF2, length byte, opcode, payload, two checksum characters and end
+		/// byte 0xF3, so it is always six bytes longer than the payload. A two-byte payload gives an
 		/// 8-byte frame.
 		/// </summary>
 		protected byte[] SetFrame(PacketData packet)
 		{
-			int num = packet.Payload != null ? packet.Payload.Length : 0;
-			byte[] buffer = new byte[num + 6];
-			buffer[0] = byte.MaxValue - 13;
+			int payloadLength = packet.Payload != null ? packet.Payload.Length : 0;
+			byte[] buffer = new byte[payloadLength + Globals.FRAME_CONTROLBYTES_LEN];
+			buffer[0] = Globals.PROTOCOL_START_OF_FRAME_TAG;
 			// The length byte is payload length plus 3 plus 80, so a two-byte payload gives 85;
 			// GetFrame subtracts 83 to recover the length.
-			buffer[1] = (byte) (num + 3 + 80);
-			buffer[2] = (byte) packet.OpCode.GetHashCode();
+			buffer[1] = (byte) (payloadLength + 3 + 80);
+			buffer[Globals.FRAME_OPCODE_INDEX] = (byte) packet.OpCode;
 			if (packet.Payload != null)
 			{
-				for (int index = 0; index < num; ++index)
+				for (int index = 0; index < payloadLength; ++index)
 					buffer[3 + index] = packet.Payload[index];
 			}
 
-			byte num1 = ComputeChecksum(buffer);
+			byte checksum = ComputeChecksum(buffer);
 			// The checksum is sent as two characters holding its high and low nibble ORed with 48.
 			// A checksum of 0xA7 becomes 0x3A, 0x37.
-			buffer[3 + num] = (byte) (((int) num1 & 240) >> 4 | 48);
-			buffer[3 + num + 1] = (byte) ((int) num1 & 15 | 48);
-			buffer[buffer.Length - 1] = byte.MaxValue - 12;
+			buffer[3 + payloadLength] = (byte) ((checksum & 240) >> 4 | 48);
+			buffer[3 + payloadLength + 1] = (byte) (checksum & 15 | 48);
+			buffer[buffer.Length - 1] = Globals.PROTOCOL_END_OF_FRAME_TAG;
 			return buffer;
 		}
 
 		protected ProtocolResult GetFrame(byte[] frameBytes, ref PacketData packet)
 		{
 			ProtocolResult result;
-			if (frameBytes.Length < 6)
+			if (frameBytes.Length < Globals.FRAME_CONTROLBYTES_LEN)
 				result = ProtocolResult.InvalidData;
-			else if (frameBytes[0] == byte.MaxValue - 13 && frameBytes[frameBytes.Length - 1] == byte.MaxValue - 12)
+			else if (frameBytes[0] == Globals.PROTOCOL_START_OF_FRAME_TAG &&
+			         frameBytes[frameBytes.Length - 1] == Globals.PROTOCOL_END_OF_FRAME_TAG)
 			{
 				if (!ValidateChecksum(frameBytes))
 				{
@@ -1035,12 +1035,12 @@ namespace Belbedex.IperVoice.Bluetooth
 					// The length byte must agree with the bytes received. A payload longer than
 					// the frame minus its six fixed bytes is rejected, not copied.
 					int len = frameBytes[1] - 80 - 3;
-					DeviceOpCode code = (DeviceOpCode) frameBytes[2];
-					if (len < 0 || len > frameBytes.Length - 6)
+					DeviceOpCode code = (DeviceOpCode) frameBytes[Globals.FRAME_OPCODE_INDEX];
+					if (len < 0 || len > frameBytes.Length - Globals.FRAME_CONTROLBYTES_LEN)
 					{
 						result = ProtocolResult.InvalidData;
 					}
-					else if ((int) code == 0)
+					else if (code == DeviceOpCode.Unknown)
 					{
 						result = ProtocolResult.InvalidData;
 					}
@@ -1050,11 +1050,11 @@ namespace Belbedex.IperVoice.Bluetooth
 					}
 					else
 					{
-						byte[] destinationArray = new byte[len];
-						Array.Copy(frameBytes, 3, destinationArray, 0, len);
+						byte[] payload = new byte[len];
+						Array.Copy(frameBytes, 3, payload, 0, len);
 						// Received packets carry no expected opcode; only packets built for
 						// sending use one.
-						packet = new PacketData(code, destinationArray, DeviceOpCode.Unknown);
+						packet = new PacketData(code, payload, DeviceOpCode.Unknown);
 						result = ProtocolResult.Success;
 					}
 				}
