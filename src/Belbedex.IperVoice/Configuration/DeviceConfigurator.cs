@@ -73,33 +73,33 @@ namespace Belbedex.IperVoice.Configuration
 
             if (result == ProtocolResult.Success)
             {
-                ((IperVoiceObjectBaseBo)bo).Id = data.Id;
+                bo.Id = data.Id;
                 bo.Code = data.Code;
                 bo.TimerT1 = data.TimerT1;
                 bo.TimerT2 = data.TimerT2;
 
                 // The apartments the unit holds replace those of the list.
                 bo.ApartmentList.Clear();
-                foreach(ApartmentData ApartmentData in data.ApartmentDataList)
+                foreach(ApartmentData apartmentData in data.ApartmentDataList)
                 {
                     // MasterAlarm packs two flags: 2 for master door phone, 1 for alarm interface,
                     // so both present gives 3. The write path unpacks the same bits.
-                    ApartmentBo ApartmentBo = new ApartmentBo()
+                    ApartmentBo apartmentBo = new ApartmentBo()
                     {
-                         Code=ApartmentData.Code,
-                         MasterAlarm=(byte)((ApartmentData.MasterDoorPhoneAvailable?2:0) | (ApartmentData.AlarmInterfaceAvailable?1:0))
+                         Code=apartmentData.Code,
+                         MasterAlarm=(byte)((apartmentData.MasterDoorPhoneAvailable?2:0) | (apartmentData.AlarmInterfaceAvailable?1:0))
                     };
 
-                    for(int i = 0; i < ApartmentData.CallButtonList.Count; i++)
+                    for(int i = 0; i < apartmentData.CallButtonList.Count; i++)
                     {
                         // Each device button entry must hold at least four bytes, and the four
                         // button arrays must have room for every entry.
-                        ApartmentBo.ButtonCode01[i]=ApartmentData.CallButtonList[i][0];
-                        ApartmentBo.ButtonCode02[i]=ApartmentData.CallButtonList[i][1];
-                        ApartmentBo.ButtonCode03[i]=ApartmentData.CallButtonList[i][2];
-                        ApartmentBo.ButtonCode04[i]=ApartmentData.CallButtonList[i][3];
+                        apartmentBo.ButtonCode01[i]=apartmentData.CallButtonList[i][0];
+                        apartmentBo.ButtonCode02[i]=apartmentData.CallButtonList[i][1];
+                        apartmentBo.ButtonCode03[i]=apartmentData.CallButtonList[i][2];
+                        apartmentBo.ButtonCode04[i]=apartmentData.CallButtonList[i][3];
                     }
-                    bo.ApartmentList.Add(ApartmentBo);
+                    bo.ApartmentList.Add(apartmentBo);
                 }
             }
             return result;
@@ -120,7 +120,7 @@ namespace Belbedex.IperVoice.Configuration
 
                 if(bo.Port < data.ApartmentDataList.Count)
                 {
-                    ApartmentData apartmentData = data.ApartmentDataList[(int)bo.Port];
+                    ApartmentData apartmentData = data.ApartmentDataList[bo.Port];
 
                     bo.Code = apartmentData.Code;
                     bo.MasterAlarm = (byte)((apartmentData.MasterDoorPhoneAvailable ? 2 : 0) | (apartmentData.AlarmInterfaceAvailable ? 1 : 0));
@@ -150,14 +150,14 @@ namespace Belbedex.IperVoice.Configuration
                 bo.TimerT2 = data.TimerT2;
 
                 bo.DoorPhoneList.Clear();
-                foreach(DoorPhoneIntData DoorPhoneData in data.DoorPhoneList)
+                foreach(DoorPhoneIntData doorPhoneData in data.DoorPhoneList)
                 {
-                    DoorPhoneIntBo DoorPhoneBo = new DoorPhoneIntBo();
+                    DoorPhoneIntBo doorPhoneBo = new DoorPhoneIntBo();
 
                     // ButtonCode must be at least as long as the device's button list.
-                    DoorPhoneData.CallButtonList.CopyTo(DoorPhoneBo.ButtonCode, 0);
+                    doorPhoneData.CallButtonList.CopyTo(doorPhoneBo.ButtonCode, 0);
 
-                    bo.DoorPhoneList.Add(DoorPhoneBo);
+                    bo.DoorPhoneList.Add(doorPhoneBo);
                 }
             }
             return result;
@@ -178,9 +178,9 @@ namespace Belbedex.IperVoice.Configuration
 
                 if(bo.Port < data.DoorPhoneList.Count)
                 {
-                    DoorPhoneIntData DoorPhoneData = data.DoorPhoneList[bo.Port];
+                    DoorPhoneIntData doorPhoneData = data.DoorPhoneList[bo.Port];
 
-                    DoorPhoneData.CallButtonList.CopyTo(bo.ButtonCode, 0);
+                    doorPhoneData.CallButtonList.CopyTo(bo.ButtonCode, 0);
                 }
             }
             return result;
@@ -200,29 +200,29 @@ namespace Belbedex.IperVoice.Configuration
         /// </summary>
         protected ProtocolResult WriteApartmentDeviceData(ApartmentBo bo)
 		{
-            DecoderBo DecoderBo = IperVoiceObjectBo.GetParent(typeof(DecoderBo), bo) as DecoderBo;
+            DecoderBo decoderBo = IperVoiceObjectBo.GetParent(typeof(DecoderBo), bo) as DecoderBo;
 
-            if(DecoderBo == null)
+            if(decoderBo == null)
             {
                 return ProtocolResult.Unknown;
             }
-			return WriteDecoderDeviceData(DecoderBo);
+			return WriteDecoderDeviceData(decoderBo);
 		}
 
         protected ProtocolResult WriteDecoderDeviceData(DecoderBo bo)
 		{
-            StairBo StairBo = IperVoiceObjectBo.GetParent(typeof(StairBo), bo) as StairBo;
+            StairBo stairBo = IperVoiceObjectBo.GetParent(typeof(StairBo), bo) as StairBo;
 
-            if(StairBo==null)
+            if(stairBo==null)
             {
                 return ProtocolResult.Unknown;
             }
 
             // The site is found through the stair, so the decoder has to sit under a stair that
             // sits under a site.
-            SiteBo SiteBo = IperVoiceObjectBo.GetParent(typeof(SiteBo), StairBo) as SiteBo;
+            SiteBo siteBo = IperVoiceObjectBo.GetParent(typeof(SiteBo), stairBo) as SiteBo;
 
-            if(SiteBo==null)
+            if(siteBo==null)
             {
                 return ProtocolResult.Unknown;
             }
@@ -230,39 +230,39 @@ namespace Belbedex.IperVoice.Configuration
             // The decoder code is held as decimal text and sent as four uppercase hex digits, so
             // "123" goes out as "007B". int.Parse throws on text that is not a number, and the
             // stair needs at least one gateway, since the audio channel is taken from the first.
-            DecoderData DecoderData = new DecoderData()
+            DecoderData decoderData = new DecoderData()
             {
-                Id = ((IperVoiceObjectBaseBo)bo).Id,
+                Id = bo.Id,
                 Code=System.Text.Encoding.UTF8.GetBytes(int.Parse(System.Text.Encoding.UTF8.GetString(bo.Code)).ToString("X4")),
-                TimerT1=SiteBo.TimerT1,
-                TimerT2=SiteBo.TimerT2,
-                AudioChannel=StairBo.GatewayList[0].AudioChannel
+                TimerT1=siteBo.TimerT1,
+                TimerT2=siteBo.TimerT2,
+                AudioChannel=stairBo.GatewayList[0].AudioChannel
 
             };
 
-            foreach (ApartmentBo ApartmentBo in bo.ApartmentList)
+            foreach (ApartmentBo apartmentBo in bo.ApartmentList)
             {
                 // The 7 is only an initial capacity. More buttons are still added.
-                ApartmentData ApartmentData = new ApartmentData()
+                ApartmentData apartmentData = new ApartmentData()
                 {
-                    Code = ApartmentBo.Code,
-                    MasterDoorPhoneAvailable = ((ApartmentBo.MasterAlarm & 2) > 0),
-                    AlarmInterfaceAvailable = ((ApartmentBo.MasterAlarm & 1) > 0),
+                    Code = apartmentBo.Code,
+                    MasterDoorPhoneAvailable = ((apartmentBo.MasterAlarm & 2) > 0),
+                    AlarmInterfaceAvailable = ((apartmentBo.MasterAlarm & 1) > 0),
                     CallButtonList = new List<byte[]>(7)
                 };
 
                 // The count comes from CallButtonList, but the bytes come from the four ButtonCode
                 // arrays, which must be at least that long.
-                for (int i = 0; i < ApartmentBo.CallButtonList.Count; i++)
+                for (int i = 0; i < apartmentBo.CallButtonList.Count; i++)
                 {
-                    ApartmentData.CallButtonList.Add(new byte[] { 
-                        ApartmentBo.ButtonCode01[i], ApartmentBo.ButtonCode02[i],
-                        ApartmentBo.ButtonCode03[i], ApartmentBo.ButtonCode04[i] });
+                    apartmentData.CallButtonList.Add(new byte[] { 
+                        apartmentBo.ButtonCode01[i], apartmentBo.ButtonCode02[i],
+                        apartmentBo.ButtonCode03[i], apartmentBo.ButtonCode04[i] });
                 }
 
-                DecoderData.ApartmentDataList.Add(ApartmentData);
+                decoderData.ApartmentDataList.Add(apartmentData);
             }
-            return Provider.WriteDecoder(DecoderData);
+            return Provider.WriteDecoder(decoderData);
 		}
 
 		/// <summary>
@@ -270,53 +270,53 @@ namespace Belbedex.IperVoice.Configuration
 		/// </summary>
 		protected ProtocolResult WriteDoorPhoneIntDeviceData(DoorPhoneIntBo bo)
         {
-            IntercomBo IntercomBo = IperVoiceObjectBo.GetParent(typeof(IntercomBo), bo) as IntercomBo;
+            IntercomBo intercomBo = IperVoiceObjectBo.GetParent(typeof(IntercomBo), bo) as IntercomBo;
 
-            if(IntercomBo==null)
+            if(intercomBo==null)
             {
                 return ProtocolResult.Unknown;
             }
-			return WriteIntercomDeviceData(IntercomBo);
+			return WriteIntercomDeviceData(intercomBo);
 		}
 
 		protected ProtocolResult WriteIntercomDeviceData(IntercomBo bo)
         {
-            StairBo StairBo = IperVoiceObjectBo.GetParent(typeof(StairBo), bo) as StairBo;
+            StairBo stairBo = IperVoiceObjectBo.GetParent(typeof(StairBo), bo) as StairBo;
 
-            if(StairBo==null)
+            if(stairBo==null)
             {
                 return ProtocolResult.Unknown;
             }
 
-            SiteBo SiteBo = IperVoiceObjectBo.GetParent(typeof(SiteBo), StairBo) as SiteBo;
+            SiteBo siteBo = IperVoiceObjectBo.GetParent(typeof(SiteBo), stairBo) as SiteBo;
 
-            if(SiteBo==null)
+            if(siteBo==null)
             {
                 return ProtocolResult.Unknown;
             }
 
-            IntercomData IntercomData = new IntercomData()
+            IntercomData intercomData = new IntercomData()
             {
                 Id = bo.Id,
                 ApartmentId=bo.ApartmentId,
-                TimerT1=SiteBo.TimerT1,
-                TimerT2=SiteBo.TimerT2
+                TimerT1=siteBo.TimerT1,
+                TimerT2=siteBo.TimerT2
             };
 
-            foreach (DoorPhoneIntBo DoorPhoneIntBo in bo.DoorPhoneList)
+            foreach (DoorPhoneIntBo doorPhoneIntBo in bo.DoorPhoneList)
             {
-                DoorPhoneIntData DoorPhoneData = new DoorPhoneIntData()
+                DoorPhoneIntData doorPhoneData = new DoorPhoneIntData()
                 {
                     CallButtonList=new List<byte>(7)
                 };
 
-                foreach(byte b in DoorPhoneIntBo.ButtonCode)
+                foreach(byte b in doorPhoneIntBo.ButtonCode)
                 {
-                    DoorPhoneData.CallButtonList.Add(b);
+                    doorPhoneData.CallButtonList.Add(b);
                 }
-                IntercomData.DoorPhoneList.Add(DoorPhoneData);
+                intercomData.DoorPhoneList.Add(doorPhoneData);
             }
-            return Provider.WriteIntercomInterface(IntercomData);
+            return Provider.WriteIntercomInterface(intercomData);
 		}
 
 		public ProtocolResult ReadDeviceData(IperVoiceObjectBo bo)
