@@ -53,11 +53,11 @@ namespace Belbedex.IperVoice.Dal
             {
                 // Taken before the descriptor read so the offset marks the first header byte.
                 AbsoluteOffset = cfgFile.Position;
-                byte Descriptor = (byte)cfgFile.ReadByte();
+                byte descriptor = (byte)cfgFile.ReadByte();
 
                 // Any other descriptor, including -1 at end of stream cast to 0xFF, marks the
                 // section invalid.
-                if (Descriptor == 0xF4)
+                if (descriptor == ConfigurationFileConstants.RECORD_DESCRIPTOR_CODE)
                 {
                     Length = cfgFile.ReadInt();
                 }

@@ -108,7 +108,7 @@ namespace Belbedex.IperVoice.Domain
                     LoggedException.ThrowException<InvalidDataException>(GetInvalidDataResourceMessage(), typeof(InvalidDataException));
                 }
             }
-            catch (InvalidDataException invalidDataException)
+            catch (InvalidDataException)
             {
                 // Invalid data is not logged in this catch; only I/O errors are.
                 isParsed = false;
@@ -163,7 +163,7 @@ namespace Belbedex.IperVoice.Domain
                     LoggedException.ThrowException<InvalidDataException>(GetInvalidDataResourceMessage(), typeof(InvalidDataException));
                 }
             }
-            catch (InvalidDataException invalidDataException)
+            catch (InvalidDataException)
             {
                 isParsed = false;
             }
@@ -250,7 +250,7 @@ namespace Belbedex.IperVoice.Domain
                     }
                 }
             }
-            catch (InvalidDataException invalidDataException)
+            catch (InvalidDataException)
             {
                 isParsed = false;
             }
@@ -328,7 +328,7 @@ namespace Belbedex.IperVoice.Domain
                     }
                 }
             }
-            catch (InvalidDataException invalidDataException)
+            catch (InvalidDataException)
             {
                 isParsed = false;
             }
@@ -365,7 +365,7 @@ namespace Belbedex.IperVoice.Domain
                     }
                 }
             }
-            catch (InvalidDataException invalidDataException)
+            catch (InvalidDataException)
             {
                 isParsed = false;
             }
@@ -440,7 +440,7 @@ namespace Belbedex.IperVoice.Domain
                     isParsed = SkipEmptyDoorPhoneIntFromFile(Apartment.SupportedIntercoms - intercomList.Count, cfgFile);
                 }
             }
-            catch (InvalidDataException invalidDataException)
+            catch (InvalidDataException)
             {
                 isParsed = false;
             }

@@ -96,12 +96,13 @@ namespace Belbedex.IperVoice.Domain
 
                 // Header marker 242 followed by element type 2; both bytes are consumed even when
                 // the first one does not match, because of the short-circuit order.
-                if (242 == cfgFile.ReadByte() && 2 == cfgFile.ReadByte())
+                if (ConfigurationFileConstants.SET_DESCRIPTOR_CODE == cfgFile.ReadByte() &&
+                    ConfigurationFileConstants.BLOCK_SUBDESCRIPTOR_CODE == cfgFile.ReadByte())
                 {
                     this.DescriptionAddress = new ItemAddress(cfgFile);
                     // The stair-list tag 3 must follow the description address; only then are the
                     // stair count and first stair address read.
-                    if (3 == cfgFile.ReadByte())
+                    if (ConfigurationFileConstants.STAIR_SUBDESCRIPTOR_CODE == cfgFile.ReadByte())
                     {
                         this.StairsCount = cfgFile.ReadUInt16();
                         this.StairAddress = new ItemAddress(cfgFile);
@@ -139,11 +140,11 @@ namespace Belbedex.IperVoice.Domain
 
                 // Descriptor marker 243, then a 16-bit size that is read only to advance the
                 // stream and is not used further.
-                if (243 == cfgFile.ReadByte())
+                if (ConfigurationFileConstants.MOUNT_DESCRIPTOR_CODE == cfgFile.ReadByte())
                 {
-                    UInt16 size = cfgFile.ReadUInt16();
+                    cfgFile.ReadUInt16();
 
-                    if (2 == cfgFile.ReadByte()) // Block descriptor code
+                    if (ConfigurationFileConstants.BLOCK_SUBDESCRIPTOR_CODE == cfgFile.ReadByte())
                     {
                         this.Id = cfgFile.ReadUInt16();
                         this.Name = cfgFile.ReadString();

@@ -38,7 +38,7 @@ namespace Belbedex.IperVoice.Domain
         /// </summary>
         protected override byte GetSubDescriptorCode()
         {
-            return 0x14;
+            return ConfigurationFileConstants.DECODER_SUBDESCRIPTOR_CODE;
         }
 
         /// <summary>

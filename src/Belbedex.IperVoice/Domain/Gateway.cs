@@ -36,7 +36,7 @@ namespace Belbedex.IperVoice.Domain
         /// </summary>
         protected override byte GetSubDescriptorCode()
         {
-            return 0x44;
+            return ConfigurationFileConstants.GATEWAY_SUBDESCRIPTOR_CODE;
         }
 
         protected override string GetInvalidDataResourceMessage()

@@ -64,7 +64,7 @@ namespace Belbedex.IperVoice.Domain
 
                 // Record layout is a 0xF3 marker, 16-bit size, sub-descriptor byte, 16-bit id and
                 // a length-prefixed name.
-                if (243/*0xF3*/ == cfgFile.ReadByte())
+                if (ConfigurationFileConstants.MOUNT_DESCRIPTOR_CODE == cfgFile.ReadByte())
                 {
                     Size = cfgFile.ReadUInt16();
 

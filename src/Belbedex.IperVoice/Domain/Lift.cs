@@ -39,7 +39,7 @@ namespace Belbedex.IperVoice.Domain
         /// </summary>
         protected override byte GetSubDescriptorCode()
         {
-            return 0x34;
+            return ConfigurationFileConstants.LIFT_SUBDESCRIPTOR_CODE;
         }
 
         protected override string GetInvalidDataResourceMessage()

@@ -90,12 +90,13 @@ namespace Belbedex.IperVoice.Domain
                 cfgFile.SeekAbsolute(this.HeaderAddress);
 
                 // Header marker 242 followed by element type 1 (site).
-                if (242 == cfgFile.ReadByte() && 1 == cfgFile.ReadByte())
+                if (ConfigurationFileConstants.SET_DESCRIPTOR_CODE == cfgFile.ReadByte() &&
+                    ConfigurationFileConstants.SITE_SUBDESCRIPTOR_CODE == cfgFile.ReadByte())
                 {
                     this.DescriptionAddress = new ItemAddress(cfgFile);
                     // The block-list tag 2 must follow the description address before the block
                     // count and first block address are read.
-                    if (2 == cfgFile.ReadByte())
+                    if (ConfigurationFileConstants.BLOCK_SUBDESCRIPTOR_CODE == cfgFile.ReadByte())
                     {
                         this.BlocksCount = cfgFile.ReadUInt16();
                         this.BlockAddress = new ItemAddress(cfgFile);
@@ -131,12 +132,12 @@ namespace Belbedex.IperVoice.Domain
             {
                 cfgFile.SeekAbsolute(this.DescriptionAddress);
 
-                if (243 == cfgFile.ReadByte())
+                if (ConfigurationFileConstants.MOUNT_DESCRIPTOR_CODE == cfgFile.ReadByte())
                 {
                     // Record size, read only to advance the stream.
-                    UInt16 size = cfgFile.ReadUInt16();
+                    cfgFile.ReadUInt16();
 
-                    if (1 == cfgFile.ReadByte()) // Site descriptor code
+                    if (ConfigurationFileConstants.SITE_SUBDESCRIPTOR_CODE == cfgFile.ReadByte())
                     {
                         // Field order must match the file: id, seven strings, then the two 16-bit
                         // timers.

@@ -121,12 +121,13 @@ namespace Belbedex.IperVoice.Domain
                 cfgFile.SeekAbsolute(this.HeaderAddress);
 
                 // Header marker 242 followed by element type 3 (stair).
-                if (242 == cfgFile.ReadByte() && 3 == cfgFile.ReadByte())
+                if (ConfigurationFileConstants.SET_DESCRIPTOR_CODE == cfgFile.ReadByte() &&
+                    ConfigurationFileConstants.STAIR_SUBDESCRIPTOR_CODE == cfgFile.ReadByte())
                 {
                     this.DescriptionAddress = new ItemAddress(cfgFile);
                     // Tag 20 introduces four count/address pairs in a fixed order: decoders,
                     // villas, lifts, gateways.
-                    if (20 == cfgFile.ReadByte())
+                    if (ConfigurationFileConstants.DECODER_SUBDESCRIPTOR_CODE == cfgFile.ReadByte())
                     {
                         this.DecodersCount = cfgFile.ReadUInt16();
                         this.DecoderAddress = new ItemAddress(cfgFile);
@@ -168,12 +169,12 @@ namespace Belbedex.IperVoice.Domain
             {
                 cfgFile.SeekAbsolute(this.DescriptionAddress);
 
-                if (243 == cfgFile.ReadByte())
+                if (ConfigurationFileConstants.MOUNT_DESCRIPTOR_CODE == cfgFile.ReadByte())
                 {
                     // Record size, read only to advance the stream.
-                    UInt16 size = cfgFile.ReadUInt16();
+                    cfgFile.ReadUInt16();
 
-                    if (3 == cfgFile.ReadByte()) // Stair descriptor code
+                    if (ConfigurationFileConstants.STAIR_SUBDESCRIPTOR_CODE == cfgFile.ReadByte())
                     {
                         this.Id = cfgFile.ReadUInt16();
                         this.Name = cfgFile.ReadString();
@@ -225,12 +226,12 @@ namespace Belbedex.IperVoice.Domain
                         address = new ItemAddress(cfgFile.GetSection(address.GetSection().Number + 1), Section.Size);
                     }
 
-                    Decoder decoderInt = new Decoder(this, address, cfgFile);
+                    Decoder decoder = new Decoder(this, address, cfgFile);
 
                     // An invalid decoder stops the loop; decoders already added stay in the list.
-                    if (decoderInt.IsValid)
+                    if (decoder.IsValid)
                     {
-                        DecoderList.Add(decoderInt);
+                        DecoderList.Add(decoder);
                     }
                     else
                     {

@@ -38,7 +38,7 @@ namespace Belbedex.IperVoice.Domain
         /// </summary>
         protected override byte GetSubDescriptorCode()
         {
-            return 0x24;
+            return ConfigurationFileConstants.VILLA_SUBDESCRIPTOR_CODE;
         }
 
         protected override string GetInvalidDataResourceMessage()
