@@ -99,10 +99,10 @@ namespace Belbedex.IperVoice.Controllers
                             {
                                 // Doorphones nested under an intercom take the intercom, not the
                                 // apartment, as parent.
-                                foreach (var doorphneint in intercom.DoorPhoneList)
+                                foreach (var doorPhoneInt in intercom.DoorPhoneList)
                                 {
-                                    if (doorphneint.Parent.GetType() == typeof(IperVoiceObjectBo))
-                                        doorphneint.Parent = intercom;
+                                    if (doorPhoneInt.Parent.GetType() == typeof(IperVoiceObjectBo))
+                                        doorPhoneInt.Parent = intercom;
                                 }
 
                                 if (intercom.Parent.GetType() == typeof(IperVoiceObjectBo))
@@ -131,10 +131,10 @@ namespace Belbedex.IperVoice.Controllers
 
                             foreach (var intercom in apartment.IntercomList)
                             {
-                                foreach (var doorphneint in intercom.DoorPhoneList)
+                                foreach (var doorPhoneInt in intercom.DoorPhoneList)
                                 {
-                                    if (doorphneint.Parent.GetType() == typeof(IperVoiceObjectBo))
-                                        doorphneint.Parent = intercom;
+                                    if (doorPhoneInt.Parent.GetType() == typeof(IperVoiceObjectBo))
+                                        doorPhoneInt.Parent = intercom;
                                 }
 
                                 if (intercom.Parent.GetType() == typeof(IperVoiceObjectBo))
@@ -186,12 +186,7 @@ namespace Belbedex.IperVoice.Controllers
         {
             // The list holds every object of the tree, leaves first and each container after its
             // children.
-            IList<IperVoiceObjectBo> list = new List<IperVoiceObjectBo>();
-
-            list = InternalBuildSiteLookupTable(list, site);
-
-            return list;
-
+            return InternalBuildSiteLookupTable(new List<IperVoiceObjectBo>(), site);
         }
 
         /// <summary>
@@ -235,12 +230,12 @@ namespace Belbedex.IperVoice.Controllers
                 }
                 else
                 {
-                    list.Add((IperVoiceObjectBo)child);
+                    list.Add(child);
                 }
             }
 
             // The node itself is added after all its descendants, so the root site ends up last.
-            list.Add((IperVoiceObjectBo)bo);
+            list.Add(bo);
 
             return list;
         }

@@ -81,7 +81,7 @@ namespace Belbedex.IperVoice.Bll.Bo
             {
                 code = value;
                 // Uri is the code bytes read as ASCII, or empty when the code is null.
-                Uri = Uri = value != null ? Encoding.ASCII.GetString(value) : string.Empty;
+                Uri = value != null ? Encoding.ASCII.GetString(value) : string.Empty;
             }
         }
 
@@ -127,35 +127,35 @@ namespace Belbedex.IperVoice.Bll.Bo
                     callButtonList = new List<CallAptButton>();
                     for (var i = 0; i < CallType.Length; i++)
                     {
-                        var aptionTypeApt = (Domain.CallType) CallType[i];
+                        var callType = (Domain.CallType) CallType[i];
                         var buttonTitle = "Button " + (i + 1);
 
-                        string aptionValue;
-                        string autoaptionValue;
+                        string floor;
+                        string apartment;
                         // SUMMARY: apertura da apartment
                         // push locale: chiamata del citofono ad indirizzo pla_codice_chiamata01 + pla_codice_chiamata02
                         // push remoto: chiamata de citofono
-                        switch (aptionTypeApt)
+                        switch (callType)
                         {
                             case Domain.CallType.Apartment:
                                 // Apartment buttons join two bytes per column. With CallType[0] as
                                 // Apartment, ButtonCode01[0]='1' and ButtonCode02[0]='2' give
                                 // "12", and codes 03 and 04 give the second value the same way.
-                                aptionValue = Encoding.ASCII.GetString(new[] { ButtonCode01[i], ButtonCode02[i] });
-                                autoaptionValue = Encoding.ASCII.GetString(new[] { ButtonCode03[i], ButtonCode04[i] });
+                                floor = Encoding.ASCII.GetString(new[] { ButtonCode01[i], ButtonCode02[i] });
+                                apartment = Encoding.ASCII.GetString(new[] { ButtonCode03[i], ButtonCode04[i] });
                                 break;
                             case Domain.CallType.None:
                                 // Every type other than Apartment yields empty values but still
                                 // produces a button, so the list length always equals
                                 // CallType.Length.
-                                aptionValue = autoaptionValue = string.Empty;
+                                floor = apartment = string.Empty;
                                 break;
                             default:
-                                aptionValue = autoaptionValue = string.Empty;
+                                floor = apartment = string.Empty;
                                 break;
                         }
 
-                        var callButton = new CallAptButton(aptionTypeApt, buttonTitle, aptionValue, autoaptionValue,
+                        var callButton = new CallAptButton(callType, buttonTitle, floor, apartment,
                             FromDevice);
                         callButtonList.Add(callButton);
                     }

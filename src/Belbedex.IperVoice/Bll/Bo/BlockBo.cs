@@ -43,7 +43,7 @@ namespace Belbedex.IperVoice.Bll.Bo
             {
                 code = value;
                 // Uri mirrors the code as ASCII text, or empty for null.
-                Uri = Uri = value != null ? Encoding.ASCII.GetString(value) : string.Empty;
+                Uri = value != null ? Encoding.ASCII.GetString(value) : string.Empty;
             }
         }
     }

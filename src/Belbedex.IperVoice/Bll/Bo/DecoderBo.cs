@@ -53,7 +53,7 @@ namespace Belbedex.IperVoice.Bll.Bo
             {
                 code = value;
                 // Uri is the ASCII text of the code, or empty when the code is null.
-                Uri = Uri = value != null ? Encoding.ASCII.GetString(value) : string.Empty;
+                Uri = value != null ? Encoding.ASCII.GetString(value) : string.Empty;
             }
         }
     }

@@ -62,35 +62,35 @@ namespace Belbedex.IperVoice.Bll.Bo
                     callButtonList = new List<CallIntButton>();
                     for (var i = 0; i < CallType.Length; i++)
                     {
-                        var aptionTypeApt = (Domain.CallType) CallType[i];
+                        var callType = (Domain.CallType) CallType[i];
                         var buttonTitle = "Button " + (i + 1);
 
-                        string aptionValue;
+                        string doorPhone;
                         // SUMMARY: apertura da apartment
                         // push locale: chiamata del citofono ad indirizzo pla_codice_chiamata01 + pla_codice_chiamata02
                         // push remoto: chiamata de citofono
-                        switch (aptionTypeApt)
+                        switch (callType)
                         {
                             case Domain.CallType.Apartment:
                                 // For an Apartment button the byte is read as an ASCII character:
                                 // 0x41 gives "A".
-                                aptionValue = Encoding.ASCII.GetString(new[] { ButtonCode[i] });
+                                doorPhone = Encoding.ASCII.GetString(new[] { ButtonCode[i] });
                                 break;
                             case Domain.CallType.Intercom:
                                 // For an Intercom button the byte is printed as a decimal number:
                                 // 0x41 gives "65".
-                                aptionValue = ButtonCode[i].ToString(CultureInfo.InvariantCulture);
+                                doorPhone = ButtonCode[i].ToString(CultureInfo.InvariantCulture);
                                 break;
                             case Domain.CallType.None:
                                 // Other types give an empty value but still count as a button.
-                                aptionValue = string.Empty;
+                                doorPhone = string.Empty;
                                 break;
                             default:
-                                aptionValue = string.Empty;
+                                doorPhone = string.Empty;
                                 break;
                         }
 
-                        var callButton = new CallIntButton(aptionTypeApt, buttonTitle, aptionValue, FromDevice);
+                        var callButton = new CallIntButton(callType, buttonTitle, doorPhone, FromDevice);
                         callButtonList.Add(callButton);
                     }
                 }

@@ -71,7 +71,7 @@ namespace Belbedex.IperVoice.Bll.Bo
             {
                 code = value;
                 // ASCII text of the code, or empty for null.
-                Uri = Uri = value != null ? Encoding.ASCII.GetString(value) : string.Empty;
+                Uri = value != null ? Encoding.ASCII.GetString(value) : string.Empty;
             }
         }
     }
