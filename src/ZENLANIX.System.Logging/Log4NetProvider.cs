@@ -53,7 +53,7 @@ namespace ZENLANIX.System.Logging
         #endregion
         #region Helpers
 
-        private bool ExitLoggerForCategory(LoggingCategory category)
+        private bool ExistsLoggerForCategory(LoggingCategory category)
         {
             if (!categoryMapper.Keys.Contains(category))
             {
@@ -81,7 +81,7 @@ namespace ZENLANIX.System.Logging
         {
             // A category with no mapping, or no logger of that name, is dropped silently rather
             // than reported.
-            if (!ExitLoggerForCategory(category))
+            if (!ExistsLoggerForCategory(category))
                 return;
 
             var logger = GetLogger(category);

@@ -17,10 +17,10 @@ namespace ZENLANIX.System
             // Rewind before reading, because the stream sits at its end after writing.
             streamIn.Seek(0, SeekOrigin.Begin);
 
-            T cloneStudy = (T)formatter.Deserialize(streamIn);
+            T copy = (T)formatter.Deserialize(streamIn);
             streamIn.Close();
 
-            return cloneStudy;
+            return copy;
         }
     }
 }

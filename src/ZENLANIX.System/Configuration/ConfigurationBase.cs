@@ -80,11 +80,11 @@ namespace ZENLANIX.System.Configuration
             {
                 return 0;
             }
-            uint num;
+            uint value;
             // Accepts hex digits only, with no "0x" prefix: "1F" gives 31, while "0x1F" fails and
             // gives 0.
-            uint.TryParse(collection[key], NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture.NumberFormat, out num);
-            return num;
+            uint.TryParse(collection[key], NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture.NumberFormat, out value);
+            return value;
         }
     }
 }

@@ -6,7 +6,7 @@ namespace ZENLANIX.System.Reflection
     /// <summary>
     /// Accesses the information stored in the .Net assembly attributes
     /// i.e. the [AssemblyTitle], [AssemblyProduct], [AssemblyVersion], etc.
-    /// in the persistent Assemnly Information.
+    /// in the persistent Assembly Information.
     /// </summary>
     public static class AssemblyAttributeAccessor
     {
@@ -15,7 +15,7 @@ namespace ZENLANIX.System.Reflection
             get
             {
                 // Get all Title attributes on this assembly
-                object[] attributes = Assembly.GetCallingAssembly().GetCustomAttributes(typeof(AssemblyTitleAttribute), false) as object[];
+                object[] attributes = Assembly.GetCallingAssembly().GetCustomAttributes(typeof(AssemblyTitleAttribute), false);
                 // If there is at least one Title attribute
                 if (attributes.Length > 0)
                 {
@@ -46,8 +46,8 @@ namespace ZENLANIX.System.Reflection
             get
             {
                 // Get all Product attributes on this assembly
-                object[] attributes = Assembly.GetCallingAssembly().GetCustomAttributes(typeof(AssemblyProductAttribute), false) as object[];
-                // If there is a Prodcut attribute, return its value
+                object[] attributes = Assembly.GetCallingAssembly().GetCustomAttributes(typeof(AssemblyProductAttribute), false);
+                // If there is a Product attribute, return its value
                 if (attributes.Length == 0)
                     return string.Empty;
                 else
@@ -60,7 +60,7 @@ namespace ZENLANIX.System.Reflection
             get
             {
                 // Get all Copyright attributes on this assembly
-                object[] attributes = Assembly.GetCallingAssembly().GetCustomAttributes(typeof(AssemblyCopyrightAttribute), false) as object[];
+                object[] attributes = Assembly.GetCallingAssembly().GetCustomAttributes(typeof(AssemblyCopyrightAttribute), false);
                 // If there is a Copyright attribute, return its value
                 if (attributes.Length == 0)
                     return string.Empty;
@@ -74,7 +74,7 @@ namespace ZENLANIX.System.Reflection
             get
             {
                 // Get all Company attributes on this assembly
-                object[] attributes = Assembly.GetCallingAssembly().GetCustomAttributes(typeof(AssemblyCompanyAttribute), false) as object[];
+                object[] attributes = Assembly.GetCallingAssembly().GetCustomAttributes(typeof(AssemblyCompanyAttribute), false);
                 // If there is a Company attribute, return its value
                 if (attributes.Length == 0)
                     return string.Empty;

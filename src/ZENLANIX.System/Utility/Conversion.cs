@@ -11,14 +11,14 @@ namespace ZENLANIX.System.Utility
         /// </summary>
         public static bool IsAssignableToType(string value, Type typeDef)
         {
-            bool flag = false;
+            bool isAssignable = false;
             try
             {
                 if (typeDef == typeof(Guid))
                 {
                     // Guids are checked only in the hyphenated 36-character form, with hyphens at
                     // 8, 13, 18 and 23; braces or the 32-digit form return false.
-                    if (((((value.Length == 0x24) && (value[8] == '-')) && (value[13] == '-')) && (value[0x12] == '-')) && (value[0x17] == '-'))
+                    if (value.Length == 36 && value[8] == '-' && value[13] == '-' && value[18] == '-' && value[23] == '-')
                     {
                         new Guid(value);
                         return true;
@@ -26,13 +26,13 @@ namespace ZENLANIX.System.Utility
                     return false;
                 }
                 Convert.ChangeType(value, typeDef);
-                flag = true;
+                isAssignable = true;
             }
             catch (Exception)
             {
-                flag = false;
+                isAssignable = false;
             }
-            return flag;
+            return isAssignable;
         }
 
         /// <summary>
