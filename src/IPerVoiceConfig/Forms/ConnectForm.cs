@@ -54,7 +54,7 @@ namespace IPerVoiceConfig.Forms {
         private void ConnectForm_Load(object sender, EventArgs e) {
             // If the provider is not supported, the form closes during Load. It never reaches the
             // search step.
-            if (!isProvidedSupported()) {
+            if (!isProviderSupported()) {
                 MessageBox.Show(Resources.ConnectForm_BluetoothRadio_NotSupported, Text,
                     MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 Close();
@@ -183,7 +183,7 @@ namespace IPerVoiceConfig.Forms {
             enableSearchStep();
         }
 
-        private bool isProvidedSupported() {
+        private bool isProviderSupported() {
             return Provider.IsProviderSupported;
         }
 
