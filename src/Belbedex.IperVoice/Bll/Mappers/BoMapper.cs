@@ -31,36 +31,36 @@ namespace Belbedex.IperVoice.Bll.Mappers
 					.Include<Intercom, IntercomBo>();
 
 				cfg.CreateMap<Block, BlockBo>()
-					.ForMember(target => target.Parent, opt => opt.MapFrom(src => src.ParentEntity ?? (IperVoiceObject)null));
+					.ForMember(target => target.Parent, opt => opt.MapFrom(src => src.ParentEntity));
 
 				cfg.CreateMap<Stair, StairBo>()
-					.ForMember(target => target.Parent, opt => opt.MapFrom(src => src.ParentEntity ?? (IperVoiceObject)null));
+					.ForMember(target => target.Parent, opt => opt.MapFrom(src => src.ParentEntity));
 
 				cfg.CreateMap<Decoder, DecoderBo>()
-					.ForMember(target => target.Parent, opt => opt.MapFrom(src => src.ParentEntity ?? (IperVoiceObject)null));
+					.ForMember(target => target.Parent, opt => opt.MapFrom(src => src.ParentEntity));
 
 				cfg.CreateMap<Villa, VillaBo>()
-					.ForMember(target => target.Parent, opt => opt.MapFrom(src => src.ParentEntity ?? (IperVoiceObject)null));
+					.ForMember(target => target.Parent, opt => opt.MapFrom(src => src.ParentEntity));
 
 				cfg.CreateMap<Lift, LiftBo>()
-					.ForMember(target => target.Parent, opt => opt.MapFrom(src => src.ParentEntity ?? (IperVoiceObject)null));
+					.ForMember(target => target.Parent, opt => opt.MapFrom(src => src.ParentEntity));
 
 				cfg.CreateMap<Gateway, GatewayBo>()
-					.ForMember(target => target.Parent, opt => opt.MapFrom(src => src.ParentEntity ?? (IperVoiceObject)null));
+					.ForMember(target => target.Parent, opt => opt.MapFrom(src => src.ParentEntity));
 
 				cfg.CreateMap<Apartment, ApartmentBo>()
-					.ForMember(target => target.Parent, opt => opt.MapFrom(src => src.ParentEntity ?? (IperVoiceObject)null))
+					.ForMember(target => target.Parent, opt => opt.MapFrom(src => src.ParentEntity))
 					.ForMember(target => target.FromDevice, opt => opt.MapFrom(src => false));
 
 				cfg.CreateMap<DoorPhoneInt, DoorPhoneIntBo>()
-					.ForMember(target => target.Parent, opt => opt.MapFrom(src => src.ParentEntity ?? (IperVoiceObject)null))
+					.ForMember(target => target.Parent, opt => opt.MapFrom(src => src.ParentEntity))
 					.ForMember(target => target.FromDevice, opt => opt.MapFrom(src => false));
 
 				cfg.CreateMap<DoorPhone, DoorPhoneBo>()
-					.ForMember(target => target.Parent, opt => opt.MapFrom(src => src.ParentEntity ?? (IperVoiceObject)null));
+					.ForMember(target => target.Parent, opt => opt.MapFrom(src => src.ParentEntity));
 
 				cfg.CreateMap<Intercom, IntercomBo>()
-					.ForMember(target => target.Parent, opt => opt.MapFrom(src => src.ParentEntity ?? (IperVoiceObject)null));
+					.ForMember(target => target.Parent, opt => opt.MapFrom(src => src.ParentEntity));
 				cfg.CreateMap<Site, SiteBo>();
 				// Parents point back up the tree, so each source object maps to one Bo instance.
 				cfg.ForAllMaps((typeMap, map) => map.PreserveReferences());
@@ -69,9 +69,7 @@ namespace Belbedex.IperVoice.Bll.Mappers
 
 		private static TDest Map<TSource, TDest>(TSource source) where TSource : IperVoiceObject where TDest : IperVoiceObjectBo
 		{
-			TDest result = AutoMapper.Mapper.Map<TSource, TDest>(source);
-
-			return result;
+			return AutoMapper.Mapper.Map<TSource, TDest>(source);
 		}
 
 		#endregion Private methods
@@ -80,79 +78,57 @@ namespace Belbedex.IperVoice.Bll.Mappers
 
 		public static SiteBo ToBusinessObject(Site entity)
 		{
-			SiteBo result = Map<Site, SiteBo>(entity);
-
-			return result;
+			return Map<Site, SiteBo>(entity);
 		}
 
 		public static BlockBo ToBusinessObject(Block entity)
 		{
-			BlockBo result = Map<Block, BlockBo>(entity);
-
-			return result;
+			return Map<Block, BlockBo>(entity);
 		}
 
 		public static StairBo ToBusinessObject(Stair entity)
 		{
-			StairBo result = Map<Stair, StairBo>(entity);
-
-			return result;
+			return Map<Stair, StairBo>(entity);
 		}
 
 		public static DecoderBo ToBusinessObject(Decoder entity)
 		{
-			DecoderBo result = Map<Decoder, DecoderBo>(entity);
-
-			return result;
+			return Map<Decoder, DecoderBo>(entity);
 		}
 
 		public static VillaBo ToBusinessObject(Villa entity)
 		{
-			VillaBo result = Map<Villa, VillaBo>(entity);
-
-			return result;
+			return Map<Villa, VillaBo>(entity);
 		}
 
 		public static DoorPhoneBo ToBusinessObject(DoorPhone entity)
 		{
-			DoorPhoneBo result = Map<DoorPhone, DoorPhoneBo>(entity);
-
-			return result;
+			return Map<DoorPhone, DoorPhoneBo>(entity);
 		}
 
 		public static DoorPhoneIntBo ToBusinessObject(DoorPhoneInt entity)
 		{
-			DoorPhoneIntBo result = Map<DoorPhoneInt, DoorPhoneIntBo>(entity);
-
-			return result;
+			return Map<DoorPhoneInt, DoorPhoneIntBo>(entity);
 		}
 
 		public static IntercomBo ToBusinessObject(Intercom entity)
 		{
-			IntercomBo result = Map<Intercom, IntercomBo>(entity);
-
-			return result;
+			return Map<Intercom, IntercomBo>(entity);
 		}
 
 		public static ApartmentBo ToBusinessObject(Apartment entity)
 		{
-			ApartmentBo result = Map<Apartment, ApartmentBo>(entity);
-
-			return result;
+			return Map<Apartment, ApartmentBo>(entity);
 		}
 
 		public static LiftBo ToBusinessObject(Lift entity)
 		{
-			LiftBo result = Map<Lift, LiftBo>(entity);
-
-			return result;
+			return Map<Lift, LiftBo>(entity);
 		}
 
 		public static GatewayBo ToBusinessObject(Gateway entity)
 		{
-			GatewayBo result = Map<Gateway, GatewayBo>(entity);
-
-			return result;
+			return Map<Gateway, GatewayBo>(entity);
 		}
 
 		#endregion Public methods
