@@ -30,7 +30,7 @@ namespace IPerVoiceConfig.Forms
 
         private void doorphoneList_HyperlinkClicked(object sender, HyperlinkClickedEventArgs e)
         {
-            base.ListHyperlinkClicked<DoorPhoneBo>(e);
+            this.ListHyperlinkClicked<DoorPhoneBo>(e);
         }
 
         protected override void Dispose(bool disposing)
@@ -44,7 +44,7 @@ namespace IPerVoiceConfig.Forms
 
         protected IList<DoorPhoneBo> GetDoorPhoneList()
         {
-            ChildrenContainerBo bo = base.Bo as ChildrenContainerBo;
+            ChildrenContainerBo bo = this.Bo as ChildrenContainerBo;
             // If the business object is not a ChildrenContainerBo, the list comes back empty and
             // the view shows no rows.
             if (bo == null)
@@ -65,7 +65,7 @@ namespace IPerVoiceConfig.Forms
             ((ISupportInitialize)this.imageTitle).BeginInit();
             this.panelCaption.SuspendLayout();
             ((ISupportInitialize)this.doorphoneList).BeginInit();
-            base.SuspendLayout();
+            this.SuspendLayout();
             resources.ApplyResources(this.lblTitle, "lblTitle");
             resources.ApplyResources(this.imageTitle, "imageTitle");
             this.imageTitle.Image = Resources.DoorPhoneBo;
@@ -117,18 +117,18 @@ namespace IPerVoiceConfig.Forms
             this.olvName.Sortable = false;
             this.olvName.UseFiltering = false;
             resources.ApplyResources(this, "$this");
-            base.CaptionBackgroundImage = Resources.DoorPhoneCaptionBkg;
-            base.CaptionImage = Resources.DoorPhoneBo;
-            base.CaptionTitle = "Door Phone List";
-            base.Controls.Add(this.doorphoneList);
-            base.Name = "DoorPhoneListForm";
-            base.Controls.SetChildIndex(this.panelCaption, 0);
-            base.Controls.SetChildIndex(this.doorphoneList, 0);
+            this.CaptionBackgroundImage = Resources.DoorPhoneCaptionBkg;
+            this.CaptionImage = Resources.DoorPhoneBo;
+            this.CaptionTitle = "Door Phone List";
+            this.Controls.Add(this.doorphoneList);
+            this.Name = "DoorPhoneListForm";
+            this.Controls.SetChildIndex(this.panelCaption, 0);
+            this.Controls.SetChildIndex(this.doorphoneList, 0);
             ((ISupportInitialize)this.imageTitle).EndInit();
             this.panelCaption.ResumeLayout(false);
             this.panelCaption.PerformLayout();
             ((ISupportInitialize)this.doorphoneList).EndInit();
-            base.ResumeLayout(false);
+            this.ResumeLayout(false);
         }
 
         private void InitializeDoorPhoneList()
@@ -143,7 +143,7 @@ namespace IPerVoiceConfig.Forms
         protected override bool ValidateBusinessObjectType()
         {
             // In the designer this returns false without running the type check.
-            return (!base.DesignMode && base.InternalValidateBusinessObjectType(typeof(ChildrenContainerBo), true));
+            return (!this.DesignMode && this.InternalValidateBusinessObjectType(typeof(ChildrenContainerBo), true));
         }
     }
 }

@@ -34,7 +34,7 @@ namespace IPerVoiceConfig.Forms
         public GatewayBoForm(IperVoiceObjectBo businessObject) : base(businessObject)
         {
             this.InitializeComponent();
-            this.LoadControls(base.BusinessObject<GatewayBo>());
+            this.LoadControls(this.BusinessObject<GatewayBo>());
         }
 
         private void btCommandControl_ReadDevice(object sender, EventArgs e)
@@ -42,8 +42,8 @@ namespace IPerVoiceConfig.Forms
             this.enableCommandButtons(false);
             // The device is read into a deep copy, so the stored gateway stays unchanged and
             // Reload can show its values again.
-            GatewayBo data = base.BusinessObject<GatewayBo>().DeepCopy();
-            bool success = base.ReadDeviceData<GatewayBo>(data);
+            GatewayBo data = this.BusinessObject<GatewayBo>().DeepCopy();
+            bool success = this.ReadDeviceData<GatewayBo>(data);
             if (success)
             {
                 // If the read fails, the previous values stay on screen.
@@ -54,7 +54,7 @@ namespace IPerVoiceConfig.Forms
 
         private void btCommandControl_ReloadData(object sender, EventArgs e)
         {
-            this.showDeviceData(base.BusinessObject<GatewayBo>(), false);
+            this.showDeviceData(this.BusinessObject<GatewayBo>(), false);
         }
 
         private void enableCommandButtons(bool enable)
@@ -88,7 +88,7 @@ namespace IPerVoiceConfig.Forms
             this.btCommandControl = new BtCommandControl();
             ((ISupportInitialize)this.imageTitle).BeginInit();
             this.panelCaption.SuspendLayout();
-            base.SuspendLayout();
+            this.SuspendLayout();
             resources.ApplyResources(this.lblTitle, "lblTitle");
             resources.ApplyResources(this.imageTitle, "imageTitle");
             this.imageTitle.Image = Resources.GatewayBo;
@@ -142,39 +142,39 @@ namespace IPerVoiceConfig.Forms
             this.btCommandControl.ReadDevice += new UserControlClick(this.btCommandControl_ReadDevice);
             this.btCommandControl.ReloadData += new UserControlClick(this.btCommandControl_ReloadData);
             resources.ApplyResources(this, "$this");
-            base.CaptionBackgroundImage = Resources.GatewayCaptionBkg;
-            base.CaptionImage = Resources.GatewayBo;
-            base.Controls.Add(this.btCommandControl);
-            base.Controls.Add(this.lblGatewayId);
-            base.Controls.Add(this.txtGatewayId);
-            base.Controls.Add(this.chk2ndAudioCh);
-            base.Controls.Add(this.txtSIPAddress);
-            base.Controls.Add(this.lblSIPAddress);
-            base.Controls.Add(this.lbl2ndAudioCh);
-            base.Controls.Add(this.txtStairCode);
-            base.Controls.Add(this.lblName);
-            base.Controls.Add(this.txtName);
-            base.Controls.Add(this.lblCode);
-            base.Controls.Add(this.txtBlockCode);
-            base.Name = "GatewayBoForm";
-            base.Controls.SetChildIndex(this.panelCaption, 0);
-            base.Controls.SetChildIndex(this.txtBlockCode, 0);
-            base.Controls.SetChildIndex(this.lblCode, 0);
-            base.Controls.SetChildIndex(this.txtName, 0);
-            base.Controls.SetChildIndex(this.lblName, 0);
-            base.Controls.SetChildIndex(this.txtStairCode, 0);
-            base.Controls.SetChildIndex(this.lbl2ndAudioCh, 0);
-            base.Controls.SetChildIndex(this.lblSIPAddress, 0);
-            base.Controls.SetChildIndex(this.txtSIPAddress, 0);
-            base.Controls.SetChildIndex(this.chk2ndAudioCh, 0);
-            base.Controls.SetChildIndex(this.txtGatewayId, 0);
-            base.Controls.SetChildIndex(this.lblGatewayId, 0);
-            base.Controls.SetChildIndex(this.btCommandControl, 0);
+            this.CaptionBackgroundImage = Resources.GatewayCaptionBkg;
+            this.CaptionImage = Resources.GatewayBo;
+            this.Controls.Add(this.btCommandControl);
+            this.Controls.Add(this.lblGatewayId);
+            this.Controls.Add(this.txtGatewayId);
+            this.Controls.Add(this.chk2ndAudioCh);
+            this.Controls.Add(this.txtSIPAddress);
+            this.Controls.Add(this.lblSIPAddress);
+            this.Controls.Add(this.lbl2ndAudioCh);
+            this.Controls.Add(this.txtStairCode);
+            this.Controls.Add(this.lblName);
+            this.Controls.Add(this.txtName);
+            this.Controls.Add(this.lblCode);
+            this.Controls.Add(this.txtBlockCode);
+            this.Name = "GatewayBoForm";
+            this.Controls.SetChildIndex(this.panelCaption, 0);
+            this.Controls.SetChildIndex(this.txtBlockCode, 0);
+            this.Controls.SetChildIndex(this.lblCode, 0);
+            this.Controls.SetChildIndex(this.txtName, 0);
+            this.Controls.SetChildIndex(this.lblName, 0);
+            this.Controls.SetChildIndex(this.txtStairCode, 0);
+            this.Controls.SetChildIndex(this.lbl2ndAudioCh, 0);
+            this.Controls.SetChildIndex(this.lblSIPAddress, 0);
+            this.Controls.SetChildIndex(this.txtSIPAddress, 0);
+            this.Controls.SetChildIndex(this.chk2ndAudioCh, 0);
+            this.Controls.SetChildIndex(this.txtGatewayId, 0);
+            this.Controls.SetChildIndex(this.lblGatewayId, 0);
+            this.Controls.SetChildIndex(this.btCommandControl, 0);
             ((ISupportInitialize)this.imageTitle).EndInit();
             this.panelCaption.ResumeLayout(false);
             this.panelCaption.PerformLayout();
-            base.ResumeLayout(false);
-            base.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         protected void LoadControls(GatewayBo bo)
@@ -192,10 +192,10 @@ namespace IPerVoiceConfig.Forms
             // the stored object.
             if (!fromDevice)
             {
-                base.CaptionTitle = bo.Name;
+                this.CaptionTitle = bo.Name;
                 this.txtName.Text = bo.Name;
-                this.txtBlockCode.Text = base.GetParent(typeof(BlockBo), bo).Uri;
-                this.txtStairCode.Text = base.GetParent(typeof(StairBo), bo).Uri;
+                this.txtBlockCode.Text = this.GetParent(typeof(BlockBo), bo).Uri;
+                this.txtStairCode.Text = this.GetParent(typeof(StairBo), bo).Uri;
                 this.txtGatewayId.Text = bo.Id.ToString(CultureInfo.CurrentUICulture);
                 // The SIP address is the block Uri followed by the stair Uri, e.g. block "01" and
                 // stair "02" give "0102".
@@ -208,7 +208,7 @@ namespace IPerVoiceConfig.Forms
 
         protected override bool ValidateBusinessObjectType()
         {
-            return (!base.DesignMode && base.InternalValidateBusinessObjectType(typeof(GatewayBo), true));
+            return (!this.DesignMode && this.InternalValidateBusinessObjectType(typeof(GatewayBo), true));
         }
     }
 }

@@ -25,7 +25,7 @@ namespace IPerVoiceConfig.Forms
         public LiftBoForm(IperVoiceObjectBo businessObject) : base(businessObject)
         {
             this.InitializeComponent();
-            this.LoadControls(base.BusinessObject<LiftBo>());
+            this.LoadControls(this.BusinessObject<LiftBo>());
         }
 
         private void btCommandControl_ReadDevice(object sender, EventArgs e)
@@ -33,8 +33,8 @@ namespace IPerVoiceConfig.Forms
             this.enableCommandButtons(false);
             // The device is read into a deep copy, so the stored lift stays unchanged and Reload
             // can restore the view.
-            LiftBo data = base.BusinessObject<LiftBo>().DeepCopy();
-            bool success = base.ReadDeviceData<LiftBo>(data);
+            LiftBo data = this.BusinessObject<LiftBo>().DeepCopy();
+            bool success = this.ReadDeviceData<LiftBo>(data);
             if (success)
             {
                 // Runs only if the read succeeds; on failure the view keeps its previous values.
@@ -45,7 +45,7 @@ namespace IPerVoiceConfig.Forms
 
         private void btCommandControl_ReloadData(object sender, EventArgs e)
         {
-            this.showDeviceData(base.BusinessObject<LiftBo>(), false);
+            this.showDeviceData(this.BusinessObject<LiftBo>(), false);
         }
 
         private void btCommandControl_WriteDevice(object sender, EventArgs e)
@@ -53,7 +53,7 @@ namespace IPerVoiceConfig.Forms
             this.enableCommandButtons(false);
             // The write sends the stored business object, not the values last read from the
             // device.
-            base.ShowWriteOperationResult(base.WriteDeviceData<LiftBo>(base.BusinessObject<LiftBo>()));
+            this.ShowWriteOperationResult(this.WriteDeviceData<LiftBo>(this.BusinessObject<LiftBo>()));
             this.enableCommandButtons(true);
         }
 
@@ -81,7 +81,7 @@ namespace IPerVoiceConfig.Forms
             this.btCommandControl = new BtCommandControl();
             ((ISupportInitialize)this.imageTitle).BeginInit();
             this.panelCaption.SuspendLayout();
-            base.SuspendLayout();
+            this.SuspendLayout();
             resources.ApplyResources(this.lblTitle, "lblTitle");
             resources.ApplyResources(this.imageTitle, "imageTitle");
             this.imageTitle.Image = Resources.LiftBo;
@@ -110,25 +110,25 @@ namespace IPerVoiceConfig.Forms
             this.btCommandControl.WriteDevice += new UserControlClick(this.btCommandControl_WriteDevice);
             this.btCommandControl.ReloadData += new UserControlClick(this.btCommandControl_ReloadData);
             resources.ApplyResources(this, "$this");
-            base.CaptionBackgroundImage = Resources.LiftCaptionBkg;
-            base.CaptionImage = Resources.LiftBo;
-            base.Controls.Add(this.btCommandControl);
-            base.Controls.Add(this.lblName);
-            base.Controls.Add(this.txtName);
-            base.Controls.Add(this.lblCode);
-            base.Controls.Add(this.txtCode);
-            base.Name = "LiftBoForm";
-            base.Controls.SetChildIndex(this.panelCaption, 0);
-            base.Controls.SetChildIndex(this.txtCode, 0);
-            base.Controls.SetChildIndex(this.lblCode, 0);
-            base.Controls.SetChildIndex(this.txtName, 0);
-            base.Controls.SetChildIndex(this.lblName, 0);
-            base.Controls.SetChildIndex(this.btCommandControl, 0);
+            this.CaptionBackgroundImage = Resources.LiftCaptionBkg;
+            this.CaptionImage = Resources.LiftBo;
+            this.Controls.Add(this.btCommandControl);
+            this.Controls.Add(this.lblName);
+            this.Controls.Add(this.txtName);
+            this.Controls.Add(this.lblCode);
+            this.Controls.Add(this.txtCode);
+            this.Name = "LiftBoForm";
+            this.Controls.SetChildIndex(this.panelCaption, 0);
+            this.Controls.SetChildIndex(this.txtCode, 0);
+            this.Controls.SetChildIndex(this.lblCode, 0);
+            this.Controls.SetChildIndex(this.txtName, 0);
+            this.Controls.SetChildIndex(this.lblName, 0);
+            this.Controls.SetChildIndex(this.btCommandControl, 0);
             ((ISupportInitialize)this.imageTitle).EndInit();
             this.panelCaption.ResumeLayout(false);
             this.panelCaption.PerformLayout();
-            base.ResumeLayout(false);
-            base.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         protected void LoadControls(LiftBo bo)
@@ -147,14 +147,14 @@ namespace IPerVoiceConfig.Forms
             if (!fromDevice)
             {
                 this.txtName.Text = bo.Name;
-                base.CaptionTitle = bo.Name;
+                this.CaptionTitle = bo.Name;
             }
             this.txtCode.BackColor = color;
         }
 
         protected override bool ValidateBusinessObjectType()
         {
-            return (!base.DesignMode && base.InternalValidateBusinessObjectType(typeof(LiftBo), true));
+            return (!this.DesignMode && this.InternalValidateBusinessObjectType(typeof(LiftBo), true));
         }
     }
 }

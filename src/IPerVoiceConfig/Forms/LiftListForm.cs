@@ -49,7 +49,7 @@ namespace IPerVoiceConfig.Forms
             ((ISupportInitialize)this.imageTitle).BeginInit();
             this.panelCaption.SuspendLayout();
             ((ISupportInitialize)this.liftList).BeginInit();
-            base.SuspendLayout();
+            this.SuspendLayout();
             resources.ApplyResources(this.lblTitle, "lblTitle");
             resources.ApplyResources(this.imageTitle, "imageTitle");
             this.imageTitle.Image = Resources.LiftBo;
@@ -102,33 +102,33 @@ namespace IPerVoiceConfig.Forms
             this.olvName.Sortable = false;
             this.olvName.UseFiltering = false;
             resources.ApplyResources(this, "$this");
-            base.CaptionBackgroundImage = Resources.LiftCaptionBkg;
-            base.CaptionImage = Resources.LiftBo;
-            base.Controls.Add(this.liftList);
-            base.Name = "LiftListForm";
-            base.Controls.SetChildIndex(this.panelCaption, 0);
-            base.Controls.SetChildIndex(this.liftList, 0);
+            this.CaptionBackgroundImage = Resources.LiftCaptionBkg;
+            this.CaptionImage = Resources.LiftBo;
+            this.Controls.Add(this.liftList);
+            this.Name = "LiftListForm";
+            this.Controls.SetChildIndex(this.panelCaption, 0);
+            this.Controls.SetChildIndex(this.liftList, 0);
             ((ISupportInitialize)this.imageTitle).EndInit();
             this.panelCaption.ResumeLayout(false);
             this.panelCaption.PerformLayout();
             ((ISupportInitialize)this.liftList).EndInit();
-            base.ResumeLayout(false);
+            this.ResumeLayout(false);
         }
 
         private void liftList_HyperlinkClicked(object sender, HyperlinkClickedEventArgs e)
         {
-            base.ListHyperlinkClicked<LiftBo>(e);
+            this.ListHyperlinkClicked<LiftBo>(e);
         }
 
         protected override bool ValidateBusinessObjectType()
         {
             // In the designer this returns false without running the type check.
-            return (!base.DesignMode && base.InternalValidateBusinessObjectType(typeof(ChildrenContainerBo), true));
+            return (!this.DesignMode && this.InternalValidateBusinessObjectType(typeof(ChildrenContainerBo), true));
         }
 
         protected IList<LiftBo> GetLiftList()
         {
-            ChildrenContainerBo bo = base.Bo as ChildrenContainerBo;
+            ChildrenContainerBo bo = this.Bo as ChildrenContainerBo;
             if (bo == null)
             {
                 return new List<LiftBo>();
