@@ -820,7 +820,7 @@ namespace Belbedex.IperVoice.Bluetooth
 				{
 					SendData(buffer);
 					PacketData packetData = null;
-					result = ReceiveFrame(ref packetData, Globals.PROTOCOL_WAIT_ASWER_TIME);
+					result = ReceiveFrame(ref packetData, Globals.PROTOCOL_WAIT_ANSWER_TIME);
 					if (result == ProtocolResult.Success)
 					{
 						// Only replies with the expected opcode are added, so

@@ -21,7 +21,7 @@ namespace Belbedex.IperVoice.Bluetooth
         /// <summary>
         /// Milliseconds; polling every 20 ms gives about 50 receive checks per wait.
         /// </summary>
-        internal const int PROTOCOL_WAIT_ASWER_TIME = 1000;      // Tempo massimo di attesa risposta dal device dopo aver inviato comando
+        internal const int PROTOCOL_WAIT_ANSWER_TIME = 1000;     // Tempo massimo di attesa risposta dal device dopo aver inviato comando
                                                                  // NOTA: inizialmente era stato messo 500 ms ma abbiamo trovato casi in cui
                                                                  // il tempo di risposta era maggiore di 500ms per cui si è optato a mettere anche un ritardo vecchio
         internal const int PROTOCOL_MAX_FRAME_LENGTH = 40;       // dimensione massima di un frame
